@@ -163,7 +163,7 @@ namespace JalbeRia
 
 				// Set all the grid's properties.
 				grid.RowMode = true;
-				grid.RowResizeMode = iGRowResizeMode.None;
+				grid.RowResizeMode = iGRowResizeMode.NotAllowed;
 				grid.RowHeader.Visible = false;
 				grid.SelectionMode = iGSelectionMode.One;
 				grid.ProcessTab = false;
