@@ -179,6 +179,76 @@ namespace EvteRio.Windows.iGridLib {
 		{
 			Grid?.EnsureRowVisible(this);
 		}
+
+		/// <summary>
+		/// Whether rows below this one belong to it in the tree.
+		/// </summary>
+		public bool HasDescendentNodes()
+		{
+			return GetDescendentNodeCount() > 0;
+		}
+
+		/// <summary>
+		/// The number of rows below this one in the tree, at any depth.
+		/// </summary>
+		public int GetDescendentNodeCount()
+		{
+			int count = 0;
+			while (Grid != null && Index + count + 1 < Grid.Rows.Count && Grid.Rows[Index + count + 1].Level > Level)
+			{
+				count++;
+			}
+
+			return count;
+		}
+
+		/// <summary>
+		/// The row this one belongs to in the tree, or null for a top row.
+		/// </summary>
+		public iGRow GetParentNode()
+		{
+			for (int i = Index - 1; Grid != null && i >= 0; i--)
+			{
+				if (Grid.Rows[i].Level < Level)
+				{
+					return Grid.Rows[i];
+				}
+			}
+
+			return null;
+		}
+
+		/// <summary>
+		/// The row before this one with the same parent, or null.
+		/// </summary>
+		public iGRow GetPrecedingSibling()
+		{
+			for (int i = Index - 1; Grid != null && i >= 0 && Grid.Rows[i].Level >= Level; i--)
+			{
+				if (Grid.Rows[i].Level == Level)
+				{
+					return Grid.Rows[i];
+				}
+			}
+
+			return null;
+		}
+
+		/// <summary>
+		/// The row after this one with the same parent, or null.
+		/// </summary>
+		public iGRow GetFollowingSibling()
+		{
+			for (int i = Index + 1; Grid != null && i < Grid.Rows.Count && Grid.Rows[i].Level >= Level; i++)
+			{
+				if (Grid.Rows[i].Level == Level)
+				{
+					return Grid.Rows[i];
+				}
+			}
+
+			return null;
+		}
 	}
 
 	/// <summary>

@@ -1,0 +1,10 @@
+namespace JaldeNia
+{
+	/// <summary>
+	/// An object that makes a copy of itself of its own type.
+	/// </summary>
+	public interface ICloneable<T>
+	{
+		T Clone();
+	}
+}
