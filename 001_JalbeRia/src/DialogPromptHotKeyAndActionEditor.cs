@@ -44,10 +44,10 @@ namespace JalbeRia
             if (options.TryGetValue("prompt-shortcut-action", out var str) || options.TryGetValue("shortcut-action", out str))
             {
                 var temp = AppHelpers.PredefinedPromptShortcutActionFromString(str);
-                // A stored DoNothing falls back to the factory default, because DoNothing in the
+                // A stored None falls back to the factory default, because None in the
                 // action list stands for the "as per options" entry and cannot be the options
                 // value itself.
-                _shortcutActionInOptions = temp == PredefinedPromptShortcutAction.DoNothing ? AppHelpers.FactoryDefaultPromptShortcutAction : temp;
+                _shortcutActionInOptions = temp == PredefinedPromptShortcutAction.None ? AppHelpers.FactoryDefaultPromptShortcutAction : temp;
             }
             else
             {
@@ -79,12 +79,12 @@ namespace JalbeRia
         private void InitShortcutActionList()
         {
             cboAction.Items.Clear();
-            // The first entry carries DoNothing as its data and shows the action currently set in
+            // The first entry carries None as its data and shows the action currently set in
             // options, so choosing it means "use whatever options say".
-            cboAction.Items.Add(new ListItem(string.Format(Properties.Resources.PromptSelector_ValueAsPerOptions_Tpl, AppHelpers.ShortcutActionToString(_shortcutActionInOptions)), (int)PredefinedPromptShortcutAction.DoNothing));
-            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_TransferOnly, (int)PredefinedPromptShortcutAction.Transfer));
-            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_GetResponse, (int)PredefinedPromptShortcutAction.GetOpenAiResponse));
-            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_PasteResponse, (int)PredefinedPromptShortcutAction.TransferPromptAndPasteResponse));
+            cboAction.Items.Add(new ListItem(string.Format(Properties.Resources.PromptSelector_ValueAsPerOptions_Tpl, AppHelpers.ShortcutActionToString(_shortcutActionInOptions)), (int)PredefinedPromptShortcutAction.None));
+            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_TransferOnly, (int)PredefinedPromptShortcutAction.InputOnly));
+            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_GetResponse, (int)PredefinedPromptShortcutAction.Response));
+            cboAction.Items.Add(new ListItem(Properties.Resources.Value_PromptShortcutAction_PasteResponse, (int)PredefinedPromptShortcutAction.ResponseAndPaste));
 
             ListHelpers.CorrectDropDownWidth(cboAction);
             cboAction.SelectedIndex = 0;

@@ -69,7 +69,7 @@ namespace JalbeRia
             bool promptHasShortcut;
 
             // Get the prompt destination path from the user.
-            using (DialogMovePromptOrPromptFolder form = new DialogMovePromptOrPromptFolder(AppHelpers.GetPromptsFolderPath(), JaldeNia.IO.FilePickerModeOptions.AllowNewFolderCreation | JaldeNia.IO.FilePickerModeOptions.AllowFolderRenaming, new string[] { "My Prompts" }, null, sourceFolderPath))// add 'sourceFolderPath' so we initially select the current prompt folder
+            using (DialogMovePromptOrPromptFolder form = new DialogMovePromptOrPromptFolder(AppHelpers.GetPromptsFolderPath(), 0, new string[] { "My Prompts" }, null, sourceFolderPath))// add 'sourceFolderPath' so we initially select the current prompt folder
             {
                 DialogResult result;
                 bool newPromptFolderVerified;
