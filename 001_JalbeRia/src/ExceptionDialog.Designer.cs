@@ -198,7 +198,9 @@ namespace JalbeRia
 
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (e.CloseReason == CloseReason.UserClosing)
+			// Closing the window counts as Ignore (or OK). Under Mono, setting DialogResult from the Abort button
+			// closes the form at once with CloseReason.UserClosing, so Abort is kept.
+			if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.Abort)
 			{
 				DialogResult = Buttons == ExceptionDialogButtons.OK ? DialogResult.OK : DialogResult.Ignore;
 			}

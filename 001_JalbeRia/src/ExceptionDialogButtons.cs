@@ -1,0 +1,11 @@
+namespace JalbeRia
+{
+	/// <summary>
+	/// The buttons that ExceptionDialog shows.
+	/// </summary>
+	public enum ExceptionDialogButtons
+	{
+		OK,
+		AbortIgnore
+	}
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace JaldeNia.UI
+{
+    public class ProperTextBox : TextBox
+    {
+    }
+}
