@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using JalbeRia.Properties;
+using JaldeNia.IO;
 using JaldeNia.Registry;
 using Microsoft.Win32;
 
@@ -42,5 +44,159 @@ namespace JalbeRia
         {
             Process.Start(url);
         }
-    }
+    
+
+        #region Prompt library
+
+        /// <summary>
+        /// The registry key (under HKEY_CURRENT_USER) of the program.
+        /// </summary>
+        public static readonly string RegistrySubKey = @"Software\" + Application.ProductName;
+
+        /// <summary>
+        /// The registry value (under RegistrySubKey) of the answer to the warning shown when a favorite is removed.
+        /// </summary>
+        public const string FavoritePromptRemovalResponseValueName = "FavoritePromptRemovalResponse";
+
+        /// <summary>
+        /// The shortcut action that prompts follow when the options don't set one.
+        /// </summary>
+        public const PredefinedPromptShortcutAction FactoryDefaultPromptShortcutAction = PredefinedPromptShortcutAction.InputOnly;
+
+        /// <summary>
+        /// The name of the prompts folder's subfolder of shipped prompts, which can't be changed.
+        /// </summary>
+        private const string FactoryPromptsFolderName = "Factory";
+
+        /// <summary>
+        /// The settings of the configuration file, by key.
+        /// </summary>
+        public static IDictionary<string, string> GetConfigurationSettings()
+        {
+            return new AppConfigurationManager().ReadFromConfigurationFile(out bool _).Settings;
+        }
+
+        /// <summary>
+        /// The prompts folder: the configuration file's "prompts-path" setting, or the Prompts folder in the program's
+        /// application data folder.
+        /// </summary>
+        public static string GetPromptsFolderPath()
+        {
+            return GetConfigurationSettings().TryGetValue("prompts-path", out string path) && !string.IsNullOrWhiteSpace(path)
+                ? path.TrimEnd('\\', '/')
+                : Path.Combine(GetAppDataFolderPath(), "Prompts");
+        }
+
+        /// <summary>
+        /// The prompts folder with a final separator, so that a path inside it minus this prefix is a relative path.
+        /// </summary>
+        public static string GetPromptsFolderPathForRelPathCalculation()
+        {
+            return GetPromptsFolderPath() + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
+        /// True for a prompt in a read-only folder (see IsReadonlyFolder). With showMessage, the user is told so.
+        /// </summary>
+        public static bool IsReadonlyPromptLocation(string promptPath, bool showMessage)
+        {
+            bool isReadonly = IsReadonlyFolder(Path.GetDirectoryName(promptPath), false);
+            if (isReadonly && showMessage)
+            {
+                MessageBox.Show(Resources.PromptSelector_Notice_ReadonlyPrompt, Resources.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            return isReadonly;
+        }
+
+        /// <summary>
+        /// True for the prompts folder's Factory folder and the folders inside it, which hold the shipped prompts. With
+        /// showMessage, the user is told so.
+        /// </summary>
+        public static bool IsReadonlyFolder(string folderPath, bool showMessage)
+        {
+            bool isReadonly = FileFolderHelpers.IsPathInsideFolderPath(folderPath, Path.Combine(GetPromptsFolderPath(), FactoryPromptsFolderName));
+            if (isReadonly && showMessage)
+            {
+                MessageBox.Show(Resources.PromptSelector_Notice_ReadonlyFolder, Resources.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            return isReadonly;
+        }
+
+        /// <summary>
+        /// The prompt text without the lines that are comments: those that start with "//" (after any spaces).
+        /// </summary>
+        public static string GetTextWithoutComments(string text)
+        {
+            var lines = text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            return string.Join(Environment.NewLine, lines.Where(line => !line.TrimStart().StartsWith("//", StringComparison.Ordinal)));
+        }
+
+        public static void CopyToClipboard(string text)
+        {
+            Clipboard.SetText(text);
+        }
+
+        /// <summary>
+        /// The readable name of a shortcut action, as the lists show it.
+        /// </summary>
+        public static string ShortcutActionToString(PredefinedPromptShortcutAction action)
+        {
+            switch (action)
+            {
+                case PredefinedPromptShortcutAction.InputOnly:
+                    return Resources.Value_PromptShortcutAction_TransferOnly;
+                case PredefinedPromptShortcutAction.Response:
+                    return Resources.Value_PromptShortcutAction_GetResponse;
+                case PredefinedPromptShortcutAction.ResponseAndPaste:
+                    return Resources.Value_PromptShortcutAction_PasteResponse;
+                default:
+                    return Resources.PromptSelector_ValueNone;
+            }
+        }
+
+        /// <summary>
+        /// Reads a shortcut action kept as its name; anything else is None.
+        /// </summary>
+        public static PredefinedPromptShortcutAction PredefinedPromptShortcutActionFromString(string value)
+        {
+            return Enum.TryParse(value, true, out PredefinedPromptShortcutAction action) && Enum.IsDefined(typeof(PredefinedPromptShortcutAction), action)
+                ? action
+                : PredefinedPromptShortcutAction.None;
+        }
+
+        /// <summary>
+        /// Checks that a shortcut can be used: a supported main key with Ctrl or the Windows key, or with Alt and Shift
+        /// together. With showMessage, the user is told what is wrong.
+        /// </summary>
+        public static bool ValidatePromptHotKey(PromptHotKey? hotKey, bool showMessage)
+        {
+            string message = null;
+            if (hotKey == null)
+            {
+                message = Resources.PromptSelector_Message_MissingMainKeyCode;
+            }
+            else if (!hotKey.Value.IsValidKeyCode)
+            {
+                message = Resources.PromptSelector_Message_InvalidMainKeyCode;
+            }
+            else if (!hotKey.Value.IsValid)
+            {
+                PromptHotKey key = hotKey.Value;
+                message = (key.Alt && !key.Shift) ? Resources.PromptSelector_Message_UnacceptableSingleModifierAlt
+                    : (key.Shift && !key.Alt) ? Resources.PromptSelector_Message_UnacceptableSingleModifierShift
+                    : Resources.PromptSelector_Message_MissingModifiers;
+            }
+
+            if (message != null && showMessage)
+            {
+                MessageBox.Show(message, Resources.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            return message == null;
+        }
+
+        #endregion
+}
 }

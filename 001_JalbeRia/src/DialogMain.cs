@@ -114,6 +114,7 @@ namespace JalbeRia
 
             mnuItemExit.Click += OnExitMenuItemClick;
             mnuOpenLogFolder.Click += OnOpenLogFolderMenuItemClick;
+            mnuItemPromptLibrary.Click += OnPromptLibraryMenuItemClick;
         }
 
         protected override void Dispose(bool disposing)

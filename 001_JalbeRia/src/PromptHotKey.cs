@@ -37,7 +37,11 @@ namespace JalbeRia
 		/// </summary>
 		public bool IsValidKeyCode
 		{
-			get { return SupportedKeyCodes.Exists(item => item.Item1 == KeyCode); }
+			get
+			{
+				Keys keyCode = KeyCode;
+				return SupportedKeyCodes.Exists(item => item.Item1 == keyCode);
+			}
 		}
 
 		/// <summary>
