@@ -260,6 +260,8 @@ namespace JalbeRia
 				selectedPrompt.Text = modifiedPrompt.Text;
 				selectedPrompt.ShortcutKey = modifiedPrompt.ShortcutKey;
 				selectedPrompt.ShortcutAction = modifiedPrompt.ShortcutAction;
+				// Undo now goes back to the saved text.
+				_oldPromptText = modifiedPrompt.Text;
 
 				if (hotKeyChanged)
 				{
