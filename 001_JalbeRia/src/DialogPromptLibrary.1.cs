@@ -202,6 +202,7 @@ namespace JalbeRia
 
 			LoadTree(LoadPromptLibraryState());
 			SelectBestPromptRow();
+			ActiveControl = ctlTree;
 		}
 
 		#endregion
