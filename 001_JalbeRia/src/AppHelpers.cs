@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using JaldeNia.Licensing;
 using JaldeNia.Registry;
+using JaldeNia.Strings;
 using Microsoft.Win32;
 
 namespace JalbeRia
@@ -42,5 +45,74 @@ namespace JalbeRia
         {
             Process.Start(url);
         }
+
+        #region Licensing messages
+
+        public static bool IsValidLicenseCode(string licenseCode)
+        {
+            return LicensingHelpers.IsValidLicenseCode(licenseCode, false);
+        }
+
+        /// <summary>
+        /// Adds the support address, as a link, below a message for ShowHtmlEnabledMessageBox.
+        /// </summary>
+        public static string GetHtmlEnabledMessageWithSupportLink(string message)
+        {
+            return message + "<br><br><href=mailto:support@vendor.example>support@vendor.example</href>";
+        }
+
+        /// <summary>
+        /// Shows a message whose text may hold links and line breaks. With a delay above 0 (in milliseconds) it closes
+        /// by itself with the first button's result.
+        /// </summary>
+        public static DialogResult ShowHtmlEnabledMessageBox(string text, string caption, DialogResult[] buttons, MessageBoxIcon icon,
+                                                             int autoCloseDelay, IWin32Window owner = null)
+        {
+            using (var box = new HtmlMessageBox(text, caption, buttons, icon, autoCloseDelay, null))
+            {
+                return box.ShowDialog(owner);
+            }
+        }
+
+        /// <summary>
+        /// Shows the message with a "do not show again" check box. Checked, it stores "Visible" = "False" and the
+        /// result under HKEY_CURRENT_USER\Software\registryPath\registryKey; from then on the stored result is
+        /// returned and nothing is shown.
+        /// </summary>
+        public static DialogResult ShowHtmlEnabledDoNotShowAgainMessageBox(string text, string caption, DialogResult[] buttons, MessageBoxIcon icon,
+                                                                           string registryPath, string registryKey, string checkboxText)
+        {
+            string keyPath = @"Software\" + registryPath + @"\" + registryKey;
+            if (!RegistryHelpers.GetStringValue(RegistryHive.CurrentUser, keyPath, "Visible", "True").StringToBool())
+            {
+                return Enum.TryParse(RegistryHelpers.GetStringValue(RegistryHive.CurrentUser, keyPath, "DialogResult", ""), out DialogResult stored)
+                           ? stored
+                           : buttons[0];
+            }
+
+            using (var box = new HtmlMessageBox(text, caption, buttons, icon, 0, checkboxText))
+            {
+                var result = box.ShowDialog();
+                if (box.DoNotShowAgain)
+                {
+                    RegistryHelpers.SaveStringValue(RegistryHive.CurrentUser, keyPath, "Visible", "False");
+                    RegistryHelpers.SaveStringValue(RegistryHive.CurrentUser, keyPath, "DialogResult", result.ToString());
+                }
+                return result;
+            }
+        }
+
+        public static void ShowTemporaryToolTipAtCursor(ToolTipController toolTipController, string title, string text, ToolTipIconType iconType,
+                                                        ToolTipLocation location)
+        {
+            toolTipController.ShowHint(text, title, iconType, Cursor.Position);
+        }
+
+        public static string GetReadableLocalizedDate(DateTime date)
+        {
+            return date.ToString("D", CultureInfo.CurrentCulture);
+        }
+
+        #endregion
     }
 }

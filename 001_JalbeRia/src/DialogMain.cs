@@ -114,6 +114,9 @@ namespace JalbeRia
 
             mnuItemExit.Click += OnExitMenuItemClick;
             mnuOpenLogFolder.Click += OnOpenLogFolderMenuItemClick;
+            mnuUpgrade.Click += OnUpgradeMenuItemClick;
+            mnuActivateLicense.Click += OnActivateLicenseMenuItemClick;
+            mnuDeactivateLicense.Click += OnDeactivateLicenseMenuItemClick;
         }
 
         protected override void Dispose(bool disposing)
@@ -142,6 +145,25 @@ namespace JalbeRia
             }
 
             Process.Start(folder);
+        }
+
+        #endregion
+
+        #region Licensing Menu Handlers
+
+        private void OnUpgradeMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.GoToPurchasePage();
+        }
+
+        private void OnActivateLicenseMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.PerformActivation();
+        }
+
+        private void OnDeactivateLicenseMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.PerformDeactivation();
         }
 
         #endregion

@@ -33,6 +33,12 @@ namespace JaldeNia.UI
         public static void SetMaximumWidth(this Control control, int maxWidth)
         {
             control.MaximumSize = new Size(Math.Max(1, maxWidth), 0);
+            // Mono keeps an auto-sized label on one line; the height of the wrapped text makes it wrap there too.
+            if (control is Label && control.AutoSize)
+            {
+                int height = TextRenderer.MeasureText(control.Text, control.Font, new Size(Math.Max(1, maxWidth), 0), TextFormatFlags.WordBreak).Height;
+                control.MinimumSize = new Size(0, height);
+            }
         }
 
         public static void SetMaximumWidthInsideContainer(this Control control, Control container, int padding = 0)
