@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using JaldeNia.Licensing;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -13,7 +14,8 @@ namespace JalbeRia
     /// </summary>
     public class DeactivationBox : Form
     {
-        private readonly Label lblMessage = new Label { AutoSize = true, MaximumSize = new Size(400, 0) };
+        private readonly Label lblMessage = new Label { AutoSize = true };
+        private readonly ProgressBar ctlProgress = new ProgressBar { Style = ProgressBarStyle.Marquee };
 
         public DeactivationBox()
         {
@@ -23,13 +25,8 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ControlBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblMessage, new ProgressBar { Style = ProgressBarStyle.Marquee, Width = 400 } });
-            Controls.Add(panel);
+            ClientSize = new Size(424, 100);
+            Controls.AddRange(new Control[] { lblMessage, ctlProgress });
 
             Shown += OnShown;
         }
@@ -41,6 +38,16 @@ namespace JalbeRia
         public Exception DeactivationException { get; private set; }
 
         public string DeviceId { get; private set; }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            ControlLayoutHelpers.SetMaximumWidth(lblMessage, ClientSize.Width - 24);
+            lblMessage.Location = new Point(12, 12);
+            ctlProgress.SetBounds(12, lblMessage.Bottom + 12, ClientSize.Width - 24, 20);
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, ctlProgress, 12 - ctlProgress.Margin.Bottom);
+        }
 
         private async void OnShown(object sender, EventArgs e)
         {

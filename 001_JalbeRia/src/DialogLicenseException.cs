@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -15,10 +16,10 @@ namespace JalbeRia
     {
         private const string SupportEmail = "support@vendor.example";
 
-        private readonly Label lblMessage = new Label { AutoSize = true, MaximumSize = new Size(560, 0) };
-        private readonly Label lblInstructions = new Label { AutoSize = true, MaximumSize = new Size(560, 0) };
+        private readonly Label lblMessage = new Label { AutoSize = true };
+        private readonly Label lblInstructions = new Label { Name = "lblInstructions", AutoSize = true };
         private readonly Label lblDetails = new Label { AutoSize = true };
-        private readonly TextBox txtDetails = new TextBox { Name = "txtDetails", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Size = new Size(560, 160) };
+        private readonly TextBox txtDetails = new TextBox { Name = "txtDetails", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Height = 160 };
         private readonly LinkLabel lnkLink1 = new LinkLabel { Name = "lnkLink1", AutoSize = true };
         private readonly LinkLabel lnkLink2 = new LinkLabel { Name = "lnkLink2", AutoSize = true };
         private readonly Button btnClose = new Button { Name = "btnClose", AutoSize = true, DialogResult = DialogResult.Cancel };
@@ -33,13 +34,8 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblMessage, lblInstructions, lblDetails, txtDetails, lnkLink1, lnkLink2, btnClose });
-            Controls.Add(panel);
+            ClientSize = new Size(600, 400);
+            Controls.AddRange(new Control[] { lblMessage, lblInstructions, lblDetails, txtDetails, lnkLink1, lnkLink2, btnClose });
             CancelButton = btnClose;
 
             lnkLink1.LinkClicked += OnLinkClicked;
@@ -85,6 +81,26 @@ namespace JalbeRia
             lnkLink1.Visible = !string.IsNullOrEmpty(Link1Text);
             lnkLink2.Text = Link2Text;
             lnkLink2.Visible = !string.IsNullOrEmpty(Link2Text);
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            int width = ClientSize.Width - 24;
+            ControlLayoutHelpers.SetMaximumWidth(lblMessage, width);
+            ControlLayoutHelpers.SetMaximumWidth(lblInstructions, width);
+            lblMessage.Location = new Point(12, 12);
+            lblInstructions.Location = new Point(12, lblMessage.Bottom + 12);
+            lblDetails.Location = new Point(12, lblInstructions.Bottom + 12);
+            txtDetails.SetBounds(12, lblDetails.Bottom + 6, width, txtDetails.Height);
+            // Hidden links take no room.
+            lnkLink1.Location = new Point(12, txtDetails.Bottom + 12);
+            lnkLink2.Location = new Point(12, lnkLink1.Visible ? lnkLink1.Bottom + 6 : lnkLink1.Top);
+            ControlLayoutHelpers.ResizeAndAlignHorizontalDialogueButtons(new[] { btnClose }, this, 12, 100, true);
+            btnClose.Top = (lnkLink2.Visible ? lnkLink2.Bottom : lnkLink1.Visible ? lnkLink1.Bottom : txtDetails.Bottom) + 12;
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, btnClose, 12 - btnClose.Margin.Bottom);
         }
 
         private void OnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

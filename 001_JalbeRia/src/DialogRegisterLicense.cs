@@ -17,7 +17,7 @@ namespace JalbeRia
     public class DialogRegisterLicense : Form
     {
         private readonly Label lblLicenseCode = new Label { AutoSize = true };
-        private readonly TextBox txtLicenseCode = new TextBox { Name = "txtLicenseCode", Width = 460 };
+        private readonly TextBox txtLicenseCode = new TextBox { Name = "txtLicenseCode" };
         private readonly Button btnActivate = new Button { Name = "btnActivate", AutoSize = true };
         private readonly Button btnGetLicenseCode = new Button { Name = "btnGetLicenseCode", AutoSize = true };
         private readonly Button btnManualActivation = new Button { Name = "btnManualActivation", AutoSize = true };
@@ -37,16 +37,8 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var buttons = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight };
-            buttons.Controls.AddRange(new Control[] { btnActivate, btnGetLicenseCode, btnManualActivation, btnCancel });
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblLicenseCode, txtLicenseCode, buttons });
-            Controls.Add(ctlWait);
-            Controls.Add(panel);
+            ClientSize = new Size(640, 200);
+            Controls.AddRange(new Control[] { ctlWait, lblLicenseCode, txtLicenseCode, btnActivate, btnGetLicenseCode, btnManualActivation, btnCancel });
             AcceptButton = btnActivate;
             CancelButton = btnCancel;
 
@@ -67,6 +59,21 @@ namespace JalbeRia
                 if (value.HasValue)
                     Font = new Font(Font.FontFamily, value.Value, Font.Style);
             }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            lblLicenseCode.Location = new Point(12, 12);
+            txtLicenseCode.SetBounds(12, lblLicenseCode.Bottom + 6, ClientSize.Width - 24, txtLicenseCode.Height);
+            var buttons = new[] { btnActivate, btnGetLicenseCode, btnManualActivation, btnCancel };
+            ControlLayoutHelpers.ResizeAndAlignHorizontalDialogueButtons(buttons, this, 12, 100, true);
+            foreach (var button in buttons)
+            {
+                button.Top = txtLicenseCode.Bottom + 18;
+            }
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, btnCancel, 12 - btnCancel.Margin.Bottom);
         }
 
         private async void OnActivateButtonClick(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -12,7 +13,7 @@ namespace JalbeRia
     /// </summary>
     public class DialogStarterPrompt : Form
     {
-        private readonly Label lblMessage = new Label { AutoSize = true, MaximumSize = new Size(520, 0), Margin = new Padding(3, 3, 3, 12) };
+        private readonly Label lblMessage = new Label { AutoSize = true };
         private readonly Button btnActivateLicense = new Button { Name = "btnActivateLicense", AutoSize = true };
         private readonly Button btnUpgrade = new Button { Name = "btnUpgrade", AutoSize = true };
         private readonly Button btnContinueWithStarter = new Button { Name = "btnContinueWithStarter", AutoSize = true };
@@ -29,15 +30,8 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var buttons = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight };
-            buttons.Controls.AddRange(new Control[] { btnActivateLicense, btnUpgrade, btnContinueWithStarter });
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblMessage, buttons });
-            Controls.Add(panel);
+            ClientSize = new Size(600, 200);
+            Controls.AddRange(new Control[] { lblMessage, btnActivateLicense, btnUpgrade, btnContinueWithStarter });
 
             AcceptButton = btnContinueWithStarter;
             btnActivateLicense.Click += OnButtonClick;
@@ -65,6 +59,17 @@ namespace JalbeRia
                 if (value.HasValue)
                     Font = new Font(Font.FontFamily, value.Value, Font.Style);
             }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            ControlLayoutHelpers.SetMaximumWidth(lblMessage, ClientSize.Width - 24);
+            lblMessage.Location = new Point(12, 12);
+            ControlLayoutHelpers.ResizeAndAlignHorizontalDialogueButtons(new[] { btnActivateLicense, btnUpgrade, btnContinueWithStarter }, this, 12, 100, true);
+            btnActivateLicense.Top = btnUpgrade.Top = btnContinueWithStarter.Top = lblMessage.Bottom + 18;
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, btnContinueWithStarter, 12 - btnContinueWithStarter.Margin.Bottom);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -14,7 +15,10 @@ namespace JalbeRia
     /// </summary>
     internal class HtmlMessageBox : Form
     {
-        private readonly CheckBox chkDoNotShowAgain = new CheckBox { Name = "chkDoNotShowAgain", AutoSize = true };
+        private readonly PictureBox picIcon = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize };
+        private readonly LabelControl lblMessage = new LabelControl { Name = "lblMessage", AutoSize = true, AllowHtmlString = true };
+        private readonly CheckBox chkDoNotShowAgain = new CheckBox { Name = "chkDoNotShowAgain", AutoSize = true, Visible = false };
+        private readonly Button[] _buttons;
         private readonly System.Windows.Forms.Timer tmrAutoClose = new System.Windows.Forms.Timer();
 
         public HtmlMessageBox(string text, string caption, DialogResult[] buttons, MessageBoxIcon icon, int autoCloseDelay, string checkboxText)
@@ -24,37 +28,21 @@ namespace JalbeRia
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
 
-            var lblMessage = new LabelControl { Name = "lblMessage", AutoSize = true, MaximumSize = new Size(480, 0), AllowHtmlString = true, Text = text };
+            lblMessage.Text = text;
             lblMessage.HyperlinkClick += (sender, e) => AppHelpers.OpenWebsite(e.Link);
-            var message = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight };
-            Icon systemIcon = GetSystemIcon(icon);
-            if (systemIcon != null)
-                message.Controls.Add(new PictureBox { Image = systemIcon.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize });
-            message.Controls.Add(lblMessage);
+            picIcon.Image = GetSystemIcon(icon)?.ToBitmap();
+            chkDoNotShowAgain.Text = checkboxText;
+            chkDoNotShowAgain.Visible = !string.IsNullOrEmpty(checkboxText);
 
-            var buttonPanel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight, Anchor = AnchorStyles.Right };
-            foreach (var result in buttons)
-            {
-                var button = new Button { Name = "btn" + result, AutoSize = true, DialogResult = result, Text = GetButtonText(result) };
-                buttonPanel.Controls.Add(button);
-                if (result == DialogResult.Cancel || result == DialogResult.No || buttons.Length == 1)
-                    CancelButton = button;
-            }
-            AcceptButton = (IButtonControl)buttonPanel.Controls[0];
-
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.Add(message);
-            if (!string.IsNullOrEmpty(checkboxText))
-            {
-                chkDoNotShowAgain.Text = checkboxText;
-                panel.Controls.Add(chkDoNotShowAgain);
-            }
-            panel.Controls.Add(buttonPanel);
-            Controls.Add(panel);
+            _buttons = buttons.Select(result => new Button { Name = "btn" + result, DialogResult = result, Text = GetButtonText(result) }).ToArray();
+            Controls.AddRange(new Control[] { picIcon, lblMessage, chkDoNotShowAgain });
+            Controls.AddRange(_buttons);
+            ClientSize = new Size(520, 150);
+            AcceptButton = _buttons[0];
+            ActiveControl = _buttons[0];
+            CancelButton = _buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Cancel || b.DialogResult == DialogResult.No)
+                           ?? (_buttons.Length == 1 ? _buttons[0] : null);
 
             if (autoCloseDelay > 0)
             {
@@ -62,6 +50,23 @@ namespace JalbeRia
                 tmrAutoClose.Tick += (sender, e) => DialogResult = buttons[0];
                 Shown += (sender, e) => tmrAutoClose.Start();
             }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            picIcon.Location = new Point(12, 12);
+            int left = picIcon.Image == null ? 12 : picIcon.Right + 12;
+            ControlLayoutHelpers.SetMaximumWidth(lblMessage, ClientSize.Width - left - 12);
+            lblMessage.Location = new Point(left, 12);
+            chkDoNotShowAgain.Location = new Point(left, Math.Max(lblMessage.Bottom, picIcon.Bottom) + 12);
+            ControlLayoutHelpers.ResizeAndAlignHorizontalDialogueButtons(_buttons, this, 12, 80, true);
+            foreach (var button in _buttons)
+            {
+                button.Top = (chkDoNotShowAgain.Visible ? chkDoNotShowAgain.Bottom : Math.Max(lblMessage.Bottom, picIcon.Bottom)) + 12;
+            }
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, _buttons[0], 12 - _buttons[0].Margin.Bottom);
         }
 
         public bool DoNotShowAgain => chkDoNotShowAgain.Checked;

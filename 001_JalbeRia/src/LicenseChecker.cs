@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using JaldeNia.Licensing;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -15,7 +16,8 @@ namespace JalbeRia
     public class LicenseChecker : Form
     {
         private readonly LocalLicenseInfo _licenseInfo;
-        private readonly Label lblStatus = new Label { AutoSize = true, MaximumSize = new Size(400, 0) };
+        private readonly Label lblStatus = new Label { AutoSize = true };
+        private readonly ProgressBar ctlProgress = new ProgressBar { Style = ProgressBarStyle.Marquee };
 
         public LicenseChecker(LocalLicenseInfo licenseInfo)
         {
@@ -27,18 +29,23 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ControlBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblStatus, new ProgressBar { Style = ProgressBarStyle.Marquee, Width = 400 } });
-            Controls.Add(panel);
+            ClientSize = new Size(424, 100);
+            Controls.AddRange(new Control[] { lblStatus, ctlProgress });
 
             Shown += OnShown;
         }
 
         public LicenseCheckStatus Status { get; private set; }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            ControlLayoutHelpers.SetMaximumWidth(lblStatus, ClientSize.Width - 24);
+            lblStatus.Location = new Point(12, 12);
+            ctlProgress.SetBounds(12, lblStatus.Bottom + 12, ClientSize.Width - 24, 20);
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, ctlProgress, 12 - ctlProgress.Margin.Bottom);
+        }
 
         private async void OnShown(object sender, EventArgs e)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using JaldeNia.UI;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -12,10 +13,10 @@ namespace JalbeRia
     /// </summary>
     public class LicenseTroubleshooter : Form
     {
-        private readonly Label lblMessage = new Label { AutoSize = true, MaximumSize = new Size(600, 0) };
+        private readonly Label lblMessage = new Label { AutoSize = true };
         private readonly Label lblAction = new Label { AutoSize = true };
         private readonly ComboBox cboAction = new ComboBox { Name = "cboAction", DropDownStyle = ComboBoxStyle.DropDownList, Width = 400 };
-        private readonly LicenseTroubleshooterLicActivator ctlActivator = new LicenseTroubleshooterLicActivator { Name = "ctlActivator", Width = 610, Visible = false };
+        private readonly LicenseTroubleshooterLicActivator ctlActivator = new LicenseTroubleshooterLicActivator { Name = "ctlActivator", Visible = false };
         private readonly Button btnClose = new Button { Name = "btnClose", AutoSize = true, DialogResult = DialogResult.Cancel };
 
         public LicenseTroubleshooter()
@@ -36,17 +37,14 @@ namespace JalbeRia
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
-
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, Dock = DockStyle.Fill };
-            panel.Controls.AddRange(new Control[] { lblMessage, lblAction, cboAction, ctlActivator, btnClose });
-            Controls.Add(panel);
+            ClientSize = new Size(640, 200);
+            Controls.AddRange(new Control[] { lblMessage, lblAction, cboAction, ctlActivator, btnClose });
             CancelButton = btnClose;
 
             cboAction.SelectedIndexChanged += OnActionChanged;
             ctlActivator.EditionUpdated += (sender, e) => DialogResult = DialogResult.OK;
+            // The activator sets its own height when it lays out; the dialog then fits it again.
+            ctlActivator.SizeChanged += (sender, e) => PerformLayout();
         }
 
         public string DeviceId
@@ -65,6 +63,20 @@ namespace JalbeRia
 
         public AppEdition? UpdatedEdition => ctlActivator.UpdatedEdition;
 
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            ControlLayoutHelpers.SetMaximumWidth(lblMessage, ClientSize.Width - 24);
+            lblMessage.Location = new Point(12, 12);
+            lblAction.Location = new Point(12, lblMessage.Bottom + 12);
+            cboAction.Location = new Point(12, lblAction.Bottom + 6);
+            ctlActivator.SetBounds(12, cboAction.Bottom + 12, ClientSize.Width - 24, ctlActivator.Height);
+            ControlLayoutHelpers.ResizeAndAlignHorizontalDialogueButtons(new[] { btnClose }, this, 12, 100, true);
+            btnClose.Top = (ctlActivator.Visible ? ctlActivator.Bottom : cboAction.Bottom) + 12;
+            ControlLayoutHelpers.ResizeContainerVerticallyToFitControl(this, btnClose, 12 - btnClose.Margin.Bottom);
+        }
+
         private void OnActionChanged(object sender, EventArgs e)
         {
             var action = (LicenseTroubleshootingAction)cboAction.SelectedIndex;
@@ -75,6 +87,7 @@ namespace JalbeRia
                                         : TroubleshooterLicActivatorMode.LicenseDeactivation;
             }
             ctlActivator.Visible = action != LicenseTroubleshootingAction.None;
+            PerformLayout();
         }
     }
 }

@@ -101,7 +101,9 @@ namespace LicenseServer
 
                 string code = string.IsNullOrWhiteSpace(license) || string.IsNullOrWhiteSpace(device) ? "BadRequest" : "LicenseNotRegistered";
                 string message = code == "BadRequest" ? "The licence code and the device id are required." : "The licence code is not registered.";
-                Log.Enqueue($"{action} {license} {device}: {code}");
+                string entry = $"{action} {license} {device}: {code}";
+                Log.Enqueue(entry);
+                Console.WriteLine(entry);
 
                 byte[] reply = Encoding.UTF8.GetBytes($"<response><error code=\"{code}\">{SecurityElement.Escape(message)}</error></response>");
                 response.ContentType = "text/xml; charset=utf-8";
