@@ -22,6 +22,7 @@ public class MainWindowTests
     {
         UiThread.Run(() =>
         {
+            using var start = ProgramStart.AsStarterWithApiKey();
             DialogMain window = null;
             string[] menus = null;
             UiThread.WhenShown<DialogMain>(w =>
@@ -55,6 +56,7 @@ public class MainWindowTests
     {
         UiThread.Run(() =>
         {
+            using var start = ProgramStart.AsStarterWithApiKey();
             DialogMain window = null;
             bool openAfterIgnore = false;
             UiThread.WhenShown<DialogMain>(w =>
