@@ -199,6 +199,7 @@ namespace JalbeRia
 			ctlTree.RowExpandedChanged += OnTreeRowExpandedChanged;
 			ctlContextMenu.Opening += OnContextMenuOpening;
 			LicenseManager.Instance.EditionChanged += OnAppEditionChanged;
+			Disposed += OnFormDisposed;
 
 			LoadTree(LoadPromptLibraryState());
 			SelectBestPromptRow();
@@ -743,6 +744,15 @@ namespace JalbeRia
 		private void OnAppEditionChanged(object sender, EventArgs e)
 		{
 			ShowPromptRestrictionsMessage();
+		}
+
+		/// <summary>
+		/// A form that is disposed without being closed (as Mono leaves the forms that a closed
+		/// window owns) must not stay hooked to the licence manager either.
+		/// </summary>
+		private void OnFormDisposed(object sender, EventArgs e)
+		{
+			LicenseManager.Instance.EditionChanged -= OnAppEditionChanged;
 		}
 
 		#endregion
