@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dravinor.OpenAi.Api;
 
 namespace JalbeRia
 {
@@ -20,5 +21,53 @@ namespace JalbeRia
 		{
 			return Settings.TryGetValue(key, out string value) ? value : null;
 		}
+
+		/// <summary>
+		/// The system prompt setting; Default when the file has none.
+		/// </summary>
+		public AiSystemMessage SystemMessage
+		{
+			get
+			{
+				Enum.TryParse(GetValue("system-prompt"), true, out AiSystemMessageOptions type);
+				return new AiSystemMessage(type, GetValue("system-prompt-file"));
+			}
+			set
+			{
+				Settings["system-prompt"] = value.Type.ToString();
+				SetOrRemove("system-prompt-file", value.CustomPromptFilePath);
+			}
+		}
+
+		/// <summary>
+		/// The separator put between existing text and appended selected text; null when selected text is not appended.
+		/// Kept escaped, so that spaces, tabs and line breaks survive the file.
+		/// </summary>
+		public string SelectionToSegmentSeparator
+		{
+			get => Unescape(GetValue("selection-to-segment-separator"));
+			set => SetOrRemove("selection-to-segment-separator", Escape(value));
+		}
+
+		/// <summary>
+		/// The last separator that the user typed, offered again in the separator list.
+		/// </summary>
+		public string SelectionToSegmentCustomSeparator
+		{
+			get => Unescape(GetValue("selection-to-segment-custom-separator"));
+			set => SetOrRemove("selection-to-segment-custom-separator", Escape(value));
+		}
+
+		private void SetOrRemove(string key, string value)
+		{
+			if (value == null)
+				Settings.Remove(key);
+			else
+				Settings[key] = value;
+		}
+
+		private static string Escape(string value) => value == null ? null : Uri.EscapeDataString(value);
+
+		private static string Unescape(string value) => value == null ? null : Uri.UnescapeDataString(value);
 	}
 }

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Dravinor.OpenAi.Api;
 using JalbeRia.Properties;
 using JaldeNia.Logging;
 
@@ -114,6 +115,11 @@ namespace JalbeRia
 
             mnuItemExit.Click += OnExitMenuItemClick;
             mnuOpenLogFolder.Click += OnOpenLogFolderMenuItemClick;
+
+            mnuItemConfiguration.Click += OnConfigurationMenuItemClick;
+            mnuStatusSystemPromptDefault.Click += OnStatusSystemPromptDefaultClick;
+            mnuStatusSystemPromptOff.Click += OnStatusSystemPromptOffClick;
+            UpdateSystemPromptStatus();
         }
 
         protected override void Dispose(bool disposing)
@@ -142,6 +148,71 @@ namespace JalbeRia
             }
 
             Process.Start(folder);
+        }
+
+        #endregion
+
+        #region Options and System Prompt
+
+        private void OnConfigurationMenuItemClick(object sender, EventArgs e)
+        {
+            using (var window = new ConfigurationWindow())
+            {
+                if (window.ShowDialog(this) == DialogResult.OK)
+                    UpdateSystemPromptStatus();
+            }
+        }
+
+        private void OnStatusSystemPromptDefaultClick(object sender, EventArgs e)
+        {
+            SaveSystemMessage(new AiSystemMessage(AiSystemMessageOptions.Default, null));
+        }
+
+        private void OnStatusSystemPromptOffClick(object sender, EventArgs e)
+        {
+            SaveSystemMessage(new AiSystemMessage(AiSystemMessageOptions.Off, null));
+        }
+
+        /// <summary>
+        /// Saves the system prompt setting into the configuration file and shows it in the status bar.
+        /// </summary>
+        internal void SaveSystemMessage(AiSystemMessage systemMessage)
+        {
+            var manager = new AppConfigurationManager();
+            AppConfiguration configuration = manager.ReadFromConfigurationFile(out bool _);
+            configuration.SystemMessage = systemMessage;
+            manager.WriteToConfigurationFile(configuration);
+
+            UpdateSystemPromptStatus();
+        }
+
+        /// <summary>
+        /// Shows the saved system prompt setting in the status bar and checks its item in the drop-down.
+        /// </summary>
+        private void UpdateSystemPromptStatus()
+        {
+            AiSystemMessage systemMessage = new AppConfigurationManager().ReadFromConfigurationFile(out bool _).SystemMessage;
+
+            mnuStatusSystemPromptDefault.Checked = systemMessage.Type == AiSystemMessageOptions.Default;
+            mnuStatusSystemPromptOff.Checked = systemMessage.Type == AiSystemMessageOptions.Off;
+            mnuStatusSystemPromptSelect.Checked = systemMessage.Type == AiSystemMessageOptions.Custom;
+
+            switch (systemMessage.Type)
+            {
+                case AiSystemMessageOptions.Default:
+                    ctlStatusSystemPromptValue.Text = Resources.MainDialog_SystemPrompt_StatusBar_Default;
+                    ctlStatusSystemPromptValue.ToolTipText = Resources.MainDialog_SystemPrompt_Tooltip_Default;
+                    break;
+                case AiSystemMessageOptions.Off:
+                    ctlStatusSystemPromptValue.Text = Resources.MainDialog_SystemPrompt_StatusBar_Off;
+                    ctlStatusSystemPromptValue.ToolTipText = Resources.MainDialog_SystemPrompt_Tooltip_Off;
+                    break;
+                default:
+                    string path = systemMessage.CustomPromptFilePath;
+                    ctlStatusSystemPromptValue.Text = string.Format(Resources.MainDialog_SystemPrompt_StatusBar_Custom, Path.GetFileNameWithoutExtension(path));
+                    ctlStatusSystemPromptValue.ToolTipText = string.Format(File.Exists(path) ? Resources.MainDialog_SystemPrompt_Tooltip_Custom : Resources.MainDialog_SystemPrompt_Tooltip_Custom_NotFound, path);
+                    break;
+            }
         }
 
         #endregion
