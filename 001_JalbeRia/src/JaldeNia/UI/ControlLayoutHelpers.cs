@@ -48,9 +48,13 @@ namespace JaldeNia.UI
             container.ClientSize = new Size(container.ClientSize.Width, control.Bottom + control.Margin.Bottom + bottomPadding);
         }
 
+        /// <summary>
+        /// The control that reaches lowest. With visibleOnly, hidden controls are skipped; while their parent is not
+        /// shown (so that none of them reports itself visible yet), all of them count.
+        /// </summary>
         public static Control GetBottomMostControl(Control[] controls, bool visibleOnly)
         {
-            return controls.Where(c => !visibleOnly || c.Visible).OrderByDescending(c => c.Bottom).FirstOrDefault();
+            return controls.Where(c => !visibleOnly || c.Visible || c.Parent?.Visible != true).OrderByDescending(c => c.Bottom).FirstOrDefault();
         }
 
         public static int GroupBoxTopPadding(GroupBox groupBox)
