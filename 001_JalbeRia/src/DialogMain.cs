@@ -115,6 +115,9 @@ namespace JalbeRia
 
             mnuItemExit.Click += OnExitMenuItemClick;
             mnuOpenLogFolder.Click += OnOpenLogFolderMenuItemClick;
+            mnuUpgrade.Click += OnUpgradeMenuItemClick;
+            mnuActivateLicense.Click += OnActivateLicenseMenuItemClick;
+            mnuDeactivateLicense.Click += OnDeactivateLicenseMenuItemClick;
 
             mnuItemConfiguration.Click += OnConfigurationMenuItemClick;
             mnuStatusSystemPromptDefault.Click += OnStatusSystemPromptDefaultClick;
@@ -148,6 +151,25 @@ namespace JalbeRia
             }
 
             Process.Start(folder);
+        }
+
+        #endregion
+
+        #region Licensing Menu Handlers
+
+        private void OnUpgradeMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.GoToPurchasePage();
+        }
+
+        private void OnActivateLicenseMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.PerformActivation();
+        }
+
+        private void OnDeactivateLicenseMenuItemClick(object sender, EventArgs e)
+        {
+            LicenseManager.Instance.PerformDeactivation();
         }
 
         #endregion

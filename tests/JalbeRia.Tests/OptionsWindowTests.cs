@@ -12,8 +12,8 @@ public class OptionsWindowTests
 
     /// <summary>
     /// Runs the main window on a configuration file with these lines and runs the action once it shows; the
-    /// configuration file is deleted afterwards. (The window is run as Program.Main runs it, without subscribing its
-    /// exception handler once more for each test.)
+    /// configuration file is deleted afterwards. (The window is run as Program.Main runs it after the start-up licence
+    /// and setup steps, which these tests do not need.)
     /// </summary>
     private static void RunProgram(string[] configLines, Action<DialogMain> action)
     {
