@@ -16,6 +16,15 @@ namespace JalbeRia
 			set => Settings["openai-api-key"] = value;
 		}
 
+		/// <summary>
+		/// The address of the update server that the update check asks; null for the program's own.
+		/// </summary>
+		public string VersionCheckUrl
+		{
+			get => GetValue("version-check-url");
+			set => Settings["version-check-url"] = value;
+		}
+
 		private string GetValue(string key)
 		{
 			return Settings.TryGetValue(key, out string value) ? value : null;

@@ -42,5 +42,38 @@ namespace JalbeRia
         {
             Process.Start(url);
         }
+
+        #region Update check and the dialogs it shares
+
+        /// <summary>
+        /// The registry value (under RegistryGeneralKeyPath) of the date before which the automatic update check doesn't run.
+        /// </summary>
+        public const string NextVersionCheckDateValueName = "NextVersionCheckDate";
+
+        /// <summary>
+        /// The program's version, numbers only ("1.2.3.4"), as the update server compares it.
+        /// </summary>
+        public static string GetVersionString()
+        {
+            return typeof(AppHelpers).Assembly.GetName().Version.ToString();
+        }
+
+        /// <summary>
+        /// A temperature as the windows show it: at most two decimals ("0.7", "0.35").
+        /// </summary>
+        public static string TemperatureToString(double temperature)
+        {
+            return temperature.ToString("0.##", CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// Opens the link that the user clicked in a label's text.
+        /// </summary>
+        public static void OnHyperlinkClick(object sender, DevExpress.Utils.HyperlinkClickEventArgs e)
+        {
+            OpenWebsite(e.Link);
+        }
+
+        #endregion
     }
 }

@@ -58,8 +58,9 @@ namespace JalbeRia {
                 // resumes on the caller's captured context.
                 VersionCheckResult result = await Task.Run(GetLatestVersionAndUpdatesPaused);
 
-                // Stops when the current version equals or exceeds the latest one.
-                if(VersionComparer.CompareVersions(GetCurrentProductVersion(), result.LatestProductVersion) >= 0)
+                // Stops when the reply named no latest version, or when the current version equals
+                // or exceeds the latest one.
+                if(result == null || VersionComparer.CompareVersions(GetCurrentProductVersion(), result.LatestProductVersion) >= 0)
                     return;
 
                 ShowDialog(result, true, ownerForm: ownerForm);
@@ -104,6 +105,10 @@ namespace JalbeRia {
                 ProductId = "cotranslatorai",
                 ProductVersion = GetCurrentProductVersion()
             };
+            // The configuration file can point the check at another update server.
+            string url = new AppConfigurationManager().ReadFromConfigurationFile(out bool _).VersionCheckUrl;
+            if(!string.IsNullOrEmpty(url))
+                checker.VersionCheckUrl = url;
 
             return checker.GetVersionInformation();
         }

@@ -34,5 +34,10 @@ namespace JaldeNia.Strings
         {
             return bool.TryParse(value?.Trim(), out bool result) && result;
         }
+
+        public static int CountChar(this string value, char c)
+        {
+            return value.Count(x => x == c);
+        }
     }
 }

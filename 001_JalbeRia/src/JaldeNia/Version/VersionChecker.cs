@@ -16,6 +16,11 @@ namespace JaldeNia.Version
     {
         private const string _versionCheckUrl = @"http://updates.example/version-info";
 
+        /// <summary>
+        /// The address that the request is posted to. By default the update server's.
+        /// </summary>
+        public string VersionCheckUrl { get; set; } = _versionCheckUrl;
+
         #region Template parameters
 
         /// <summary>
@@ -65,7 +70,7 @@ namespace JaldeNia.Version
             VersionCheckResult result = null;
 
             //Try to access the version server
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_versionCheckUrl);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(VersionCheckUrl);
 			request.Timeout = 5000; // 5 seconds
             // This must run before the request stream is opened, because proxy and credential
             // settings cannot change once the request has started.
@@ -240,9 +245,10 @@ namespace JaldeNia.Version
             }
             request.Proxy = WebRequest.DefaultWebProxy;
             request.Credentials = CredentialCache.DefaultCredentials;
-            // DefaultWebProxy can be null when no proxy is configured, and setting Credentials on
-            // it then throws.
-            request.Proxy.Credentials = CredentialCache.DefaultCredentials;
+            // DefaultWebProxy can be null when no proxy is configured; there are then no proxy
+            // credentials to set.
+            if (request.Proxy != null)
+                request.Proxy.Credentials = CredentialCache.DefaultCredentials;
         }
     }
 }

@@ -1,0 +1,8 @@
+namespace JalbeRia
+{
+    public enum MasteryMinuteTipType
+    {
+        Normal,
+        Urgent
+    }
+}
