@@ -7,4 +7,4 @@ dotnet build JalbeRia.slnx
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 home=$(mktemp -d)
 HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-  tests/JalbeRia.Tests/bin/Debug/net48/JalbeRia.Tests.dll -parallel none
+  tests/JalbeRia.Tests/bin/Debug/net48/JalbeRia.Tests.dll -parallel none -noappdomain

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
@@ -39,6 +40,9 @@ internal static class UiThread
                 {
                     form.Dispose();
                 }
+                // Each start of the program adds its exception handler. Windows Forms keeps only the last one, but
+                // Mono keeps them all, so each later exception would show a dialog for every earlier start.
+                typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, null);
                 done.Set();
             }
         });

@@ -1,0 +1,44 @@
+using System.Net;
+using System.Net.Sockets;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace JalbeRia.Tests
+{
+    /// <summary>
+    /// Every start of the program runs an update check. So that no test asks the update server that the code names,
+    /// the configuration file of the test run points the check at a port of this machine where nothing listens;
+    /// the update check tests start the stand-in server and point the check at it.
+    /// </summary>
+    internal static class TestRunSettings
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void PointUpdateCheckAtThisMachine()
+        {
+            SetVersionCheckUrl($"http://127.0.0.1:{GetFreePort()}/version-info");
+        }
+
+        public static void SetVersionCheckUrl(string url)
+        {
+            var manager = new AppConfigurationManager();
+            AppConfiguration configuration = manager.ReadFromConfigurationFile(out bool _);
+            configuration.VersionCheckUrl = url;
+            manager.WriteToConfigurationFile(configuration);
+        }
+
+        public static int GetFreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
