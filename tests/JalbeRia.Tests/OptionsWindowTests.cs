@@ -12,15 +12,14 @@ public class OptionsWindowTests
 
     /// <summary>
     /// Runs the main window on a configuration file with these lines and runs the action once it shows; the
-    /// configuration file is deleted afterwards. (The window is run as Program.Main runs it after the start-up licence
+    /// configuration file is started afresh afterwards. (The window is run as Program.Main runs it after the start-up licence
     /// and setup steps, which these tests do not need.)
     /// </summary>
     private static void RunProgram(string[] configLines, Action<DialogMain> action)
     {
         UiThread.Run(() =>
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));
-            File.WriteAllLines(ConfigFile, configLines);
+            TestRunSettings.WriteConfiguration(configLines);
             Exception error = null;
             try
             {
@@ -38,7 +37,7 @@ public class OptionsWindowTests
             }
             finally
             {
-                File.Delete(ConfigFile);
+                TestRunSettings.WriteConfiguration();
             }
         });
     }
