@@ -24,15 +24,9 @@ public class LicensingSetupTests : IDisposable
 
     private static void Reset()
     {
-        File.Delete(AppConfigurationManager.ConfigurationFilePath);
+        TestRunSettings.WriteConfiguration();
         LicensingHelpers.DeleteRegistryLicenseInformation();
         LicenseManager.Instance.UpdateAppEdition(AppEdition.Starter);
-    }
-
-    private static void WriteConfiguration(params string[] lines)
-    {
-        Directory.CreateDirectory(Path.GetDirectoryName(AppConfigurationManager.ConfigurationFilePath));
-        File.WriteAllLines(AppConfigurationManager.ConfigurationFilePath, lines);
     }
 
     private static string SavedApiKey => new AppConfigurationManager().ReadFromConfigurationFile(out bool _).OpenAiApiKey;
@@ -130,7 +124,7 @@ public class LicensingSetupTests : IDisposable
     [Fact]
     public void ASecondStartGoesStraightToTheStarterPromptThatEscapeDoesNotCloseEvenWithAMadeUpLicenceStored()
     {
-        WriteConfiguration("openai-api-key=" + ApiKey);
+        TestRunSettings.WriteConfiguration("openai-api-key=" + ApiKey);
         LicensingHelpers.SaveRegistryLicenseInfoExt("MADE-UP-CODE-1234", Convert.ToBase64String(new byte[256]), AppEdition.Advanced,
                                                     DateTime.UtcNow.AddYears(1).ToString("yyyy-MM-dd HH:mm:ss"));
         LicensingHelpers.SaveRegistryDeviceId(LicensingHelpers.GetDeviceId());
@@ -164,7 +158,7 @@ public class LicensingSetupTests : IDisposable
         probe.Stop();
         var server = new LicenseServerStandIn(port);
         server.Start();
-        WriteConfiguration("openai-api-key=" + ApiKey, LicensingHelpers.LicenseServerUrlSetting + "=" + server.Url);
+        TestRunSettings.WriteConfiguration("openai-api-key=" + ApiKey, LicensingHelpers.LicenseServerUrlSetting + "=" + server.Url);
         return server;
     }
 

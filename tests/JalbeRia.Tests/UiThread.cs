@@ -42,8 +42,11 @@ internal static class UiThread
                 done.Set();
             }
         });
-        if (!done.Wait(TimeSpan.FromMinutes(2)))
+        if (!done.Wait(TimeSpan.FromMinutes(1)))
         {
+            // Ends the message loops of the hung test, so that the next test gets the thread.
+            Application.OpenForms.Cast<Form>().FirstOrDefault()?.BeginInvoke(new Action(Application.ExitThread));
+            done.Wait(TimeSpan.FromSeconds(10));
             throw new TimeoutException("The UI test did not finish.");
         }
         if (error != null)
