@@ -29,6 +29,7 @@ namespace JalbeRia
             // The custom option is hidden unless the host shows it.
             ctlSystemPrompt.IsCustomOptionVisible = true;
             ctlSystemPrompt.ToolTipController = ctlToolTipController;
+            ctlSystemPrompt.SelectPromptButtonClick += OnSelectPromptButtonClick;
             ctlSelectionToSegmentBehaviour.PreventMousewheel();
             ctlSelectionToSegmentBehaviour.ValueChanged += OnSelectionToSegmentBehaviourValueChanged;
             btnOK.Click += BtnOk_Click;
@@ -44,6 +45,20 @@ namespace JalbeRia
         public void LoadSystemPrompt(string promptFilePath)
         {
             ctlSystemPrompt.SystemMessage = new AiSystemMessage(AiSystemMessageOptions.Custom, promptFilePath);
+        }
+
+        /// <summary>
+        /// "Select...": the Prompt Library opens for this window, and the prompt loaded there comes back through LoadSystemPrompt.
+        /// </summary>
+        private void OnSelectPromptButtonClick(object sender, EventArgs e)
+        {
+            var library = new DialogPromptLibrary
+            {
+                ConfigurationWindow = this,
+                MainAppWindow = Owner as DialogMain,
+                DisplayFontSize = AppHelpers.GetRegistryFontSize()
+            };
+            library.Show(this);
         }
 
         private void LoadSettings()

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Dravinor.OpenAi.Api;
 using JalbeRia.Properties;
 
 namespace JalbeRia
@@ -15,6 +16,26 @@ namespace JalbeRia
         private DialogPromptLibrary _promptLibrary;
 
         private void OnPromptLibraryMenuItemClick(object sender, EventArgs e)
+        {
+            ShowPromptLibrary();
+        }
+
+        /// <summary>
+        /// Status bar > Select custom system prompt: the prompt loaded in the library becomes the system prompt.
+        /// </summary>
+        private void OnStatusSystemPromptSelectClick(object sender, EventArgs e)
+        {
+            DialogPromptLibrary library = ShowPromptLibrary();
+            if (library != null)
+            {
+                library.CustomPromptFileSelector = path => SaveSystemMessage(new AiSystemMessage(AiSystemMessageOptions.Custom, path));
+            }
+        }
+
+        /// <summary>
+        /// Opens the prompt library, or activates the one already open; null when it fails to open.
+        /// </summary>
+        private DialogPromptLibrary ShowPromptLibrary()
         {
             try
             {
@@ -32,10 +53,13 @@ namespace JalbeRia
                 {
                     _promptLibrary.Activate();
                 }
+
+                return _promptLibrary;
             }
             catch (Exception ex)
             {
                 AppExceptionHandler.HandleException(ex);
+                return null;
             }
         }
 

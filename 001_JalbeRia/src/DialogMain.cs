@@ -123,6 +123,7 @@ namespace JalbeRia
             mnuItemConfiguration.Click += OnConfigurationMenuItemClick;
             mnuStatusSystemPromptDefault.Click += OnStatusSystemPromptDefaultClick;
             mnuStatusSystemPromptOff.Click += OnStatusSystemPromptOffClick;
+            mnuStatusSystemPromptSelect.Click += OnStatusSystemPromptSelectClick;
             UpdateSystemPromptStatus();
         }
 

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Dravinor.OpenAi.Api;
 using EvteRio.Windows.iGridLib;
 using JaldeNia.IO;
 using JaldeNia.Registry;
@@ -766,11 +767,15 @@ namespace JalbeRia
 		}
 
 		/// <summary>
-		/// The custom system prompt setting comes with the options window; until then there is no
-		/// setting to check.
+		/// When the custom system prompt's file is gone (deleted, renamed or moved), the default system prompt is selected again.
 		/// </summary>
 		private void ValidateCustomSystemPrompt()
 		{
+			AiSystemMessage systemMessage = new AppConfigurationManager().ReadFromConfigurationFile(out bool _).SystemMessage;
+			if (systemMessage.Type == AiSystemMessageOptions.Custom && !File.Exists(systemMessage.CustomPromptFilePath))
+			{
+				MainAppWindow?.SaveSystemMessage(new AiSystemMessage(AiSystemMessageOptions.Default, null));
+			}
 		}
 
 		/// <summary>

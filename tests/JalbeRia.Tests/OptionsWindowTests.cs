@@ -63,6 +63,32 @@ public class OptionsWindowTests
 
     private static ComboBox Separators(Form form) => UiThread.Find<ComboBox>(form, "cboSeparator");
 
+    /// <summary>
+    /// A prompts folder of the test's own with one prompt, given as the configuration line that points at it.
+    /// </summary>
+    private static string PromptsFolderWith(string name, out string prompt)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "prompts-" + Guid.NewGuid().ToString("N"));
+        prompt = Path.Combine(folder, "My Prompts", name + ".txt");
+        Directory.CreateDirectory(Path.GetDirectoryName(prompt));
+        File.WriteAllText(prompt, "Answer formally.");
+        return "prompts-path=" + folder;
+    }
+
+    /// <summary>
+    /// Once the Prompt Library shows, selects the prompt, loads it and runs the action.
+    /// </summary>
+    private static void WhenLibraryShownLoad(string name, Action action)
+    {
+        UiThread.WhenShown<DialogPromptLibrary>(library =>
+        {
+            UiThread.Find<PromptTreeView>(library, "ctlTree").Rows.Cast<EvteRio.Windows.iGridLib.iGRow>()
+                .Last(r => (string)r.Cells[0].Value == name).Selected = true;
+            UiThread.Find<Button>(library, "btnLoadPrompt").PerformClick();
+            action();
+        });
+    }
+
     [Fact]
     public void OptionsSavesBothSettingsWithOkKeepsThemWithCancelAndShowsThemWhenReopened()
     {
@@ -109,34 +135,30 @@ public class OptionsWindowTests
     }
 
     [Fact]
-    public void PromptLoadedForTheOptionsWindowBecomesTheCustomSystemPromptInOptionsAndTheStatusBar()
+    public void PromptLoadedFromTheLibraryThroughSelectBecomesTheCustomSystemPromptInOptionsAndTheStatusBar()
     {
-        string prompt = Path.Combine(Path.GetTempPath(), "Formal tone.txt");
-        File.WriteAllText(prompt, "Answer formally.");
+        string promptsPath = PromptsFolderWith("Formal tone", out string prompt);
         string shown = null, status = null, tooltip = null;
         bool custom = false, notice = true, selectChecked = false;
-        try
+        RunProgram(new[] { promptsPath }, w =>
         {
-            RunProgram(new string[0], w =>
+            InOptions(w, cw =>
             {
-                InOptions(w, cw =>
+                WhenLibraryShownLoad("Formal tone", () =>
                 {
-                    // What the Prompt Library does with the prompt that it loads for this window.
-                    cw.LoadSystemPrompt(prompt);
                     custom = UiThread.Find<RadioButton>(cw, "optCustom").Checked;
                     shown = UiThread.Find<TextBox>(cw, "txtCustom").Text;
                     notice = UiThread.Find<PictureBox>(cw, "picNotice").Visible;
                     Ok(cw);
                 });
-                status = StatusValue(w).Text;
-                tooltip = StatusValue(w).ToolTipText;
-                selectChecked = ((ToolStripMenuItem)StatusValue(w).DropDownItems["mnuStatusSystemPromptSelect"]).Checked;
+                // The Select... button shows with the custom option.
+                UiThread.Find<RadioButton>(cw, "optCustom").Checked = true;
+                UiThread.Find<Button>(cw, "btnCustom").PerformClick();
             });
-        }
-        finally
-        {
-            File.Delete(prompt);
-        }
+            status = StatusValue(w).Text;
+            tooltip = StatusValue(w).ToolTipText;
+            selectChecked = ((ToolStripMenuItem)StatusValue(w).DropDownItems["mnuStatusSystemPromptSelect"]).Checked;
+        });
 
         Assert.True(custom);
         Assert.Equal("Formal tone.txt", shown);
@@ -149,9 +171,10 @@ public class OptionsWindowTests
     [Fact]
     public void StatusBarMenuItemsChangeTheSavedSetting()
     {
-        string afterOff = null, afterDefault = null;
+        string promptsPath = PromptsFolderWith("Short answers", out string _);
+        string afterOff = null, afterDefault = null, afterSelect = null;
         bool offInOptions = false, offChecked = false, defaultChecked = true;
-        RunProgram(new string[0], w =>
+        RunProgram(new[] { promptsPath }, w =>
         {
             var status = StatusValue(w);
             status.DropDownItems["mnuStatusSystemPromptOff"].PerformClick();
@@ -165,6 +188,13 @@ public class OptionsWindowTests
             });
             status.DropDownItems["mnuStatusSystemPromptDefault"].PerformClick();
             afterDefault = status.Text;
+            WhenLibraryShownLoad("Short answers", () => afterSelect = status.Text);
+            status.DropDownItems["mnuStatusSystemPromptSelect"].PerformClick();
+            while (afterSelect == null)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         });
 
         Assert.Equal("Off", afterOff);
@@ -172,6 +202,7 @@ public class OptionsWindowTests
         Assert.False(defaultChecked);
         Assert.True(offInOptions);
         Assert.Equal("Default", afterDefault);
+        Assert.Equal("Short answers", afterSelect);
     }
 
     [Fact]

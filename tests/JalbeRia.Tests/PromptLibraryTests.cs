@@ -240,9 +240,12 @@ public class PromptLibraryTests
             Click(library, "ctlToolbar", "tlbButtonRename");
             Assert.True(File.Exists(Path.Combine(myPrompts, "Work", "Deux.txt")));
 
+            // Deleting the custom system prompt's file selects the default system prompt again.
+            main.SaveSystemMessage(new Dravinor.OpenAi.Api.AiSystemMessage(Dravinor.OpenAi.Api.AiSystemMessageOptions.Custom, Path.Combine(myPrompts, "Work", "Deux.txt")));
             UiThread.WhenShown<DoNotAskMeAgainMessageBox>(box => Find<Button>(box, "btn1").PerformClick());
             Click(library, "ctlToolbar", "tlbButtonDelete");
             Assert.False(File.Exists(Path.Combine(myPrompts, "Work", "Deux.txt")));
+            Assert.Equal(Dravinor.OpenAi.Api.AiSystemMessageOptions.Default, new AppConfigurationManager().ReadFromConfigurationFile(out _).SystemMessage.Type);
 
             Select(library, "One");
             Tree(library).ContextMenuStrip.Items["mnuContextRemoveFromFavorites"].PerformClick();
