@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress.XtraBars types BarManager, BarDockControl, BarItem, BarButtonItem,
-// ItemClickEventArgs, LinkPersistInfo, PopupMenu and PopupControlContainer, built on Windows Forms.
+// LinkPersistInfo, PopupMenu and PopupControlContainer, built on Windows Forms.
 
 using System;
 using System.Collections.ObjectModel;
@@ -63,19 +63,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
     }
 
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        /// <summary>The item that was clicked.</summary>
-        public BarItem Item { get; }
-    }
-
     /// <summary>A command shown in a popup menu.</summary>
     public class BarItem : Component
     {
@@ -85,14 +72,6 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
 
         public string Name { get; set; }
-
-        public event ItemClickEventHandler ItemClick;
-
-        /// <summary>Raises ItemClick, as a click on the item in a menu does.</summary>
-        public void PerformClick()
-        {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
-        }
     }
 
     public class BarButtonItem : BarItem
@@ -149,9 +128,7 @@ namespace DevExpress.XtraBars
                 BarItem item = link.Item;
                 if (item == null)
                     continue;
-                var menuItem = new ToolStripMenuItem(item.Caption);
-                menuItem.Click += (sender, e) => item.PerformClick();
-                _menu.Items.Add(menuItem);
+                _menu.Items.Add(new ToolStripMenuItem(item.Caption));
             }
             _menu.Show(screenPoint);
         }
@@ -177,7 +154,7 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// A panel that stays hidden until ShowPopup shows it on top of the other controls of its parent,
-    /// at a screen point; HidePopup hides it again.
+    /// at a screen point.
     /// </summary>
     public class PopupControlContainer : Panel, ISupportInitialize
     {
@@ -219,11 +196,6 @@ namespace DevExpress.XtraBars
             Location = location;
             BringToFront();
             Visible = true;
-        }
-
-        public void HidePopup()
-        {
-            Visible = false;
         }
 
         public void BeginInit()
