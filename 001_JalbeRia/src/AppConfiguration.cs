@@ -32,26 +32,12 @@ namespace JalbeRia
 		}
 
 		/// <summary>
-		/// The configuration keys of the built-in shortcuts.
-		/// </summary>
-		private static readonly Dictionary<BuiltInShortcutAction, string> BuiltInShortcutKeys = new Dictionary<BuiltInShortcutAction, string>
-		{
-			{ BuiltInShortcutAction.TransferOnly, "shortcut-transfer" },
-			{ BuiltInShortcutAction.GetResponse, "shortcut-get-response" },
-			{ BuiltInShortcutAction.PasteResponse, "shortcut-paste-response" },
-			{ BuiltInShortcutAction.TransferOnlyAdhoc, "shortcut-transfer-adhoc" },
-			{ BuiltInShortcutAction.GetResponseAdhoc, "shortcut-get-response-adhoc" },
-			{ BuiltInShortcutAction.PasteResponseAdhoc, "shortcut-paste-response-adhoc" },
-			{ BuiltInShortcutAction.ShowQuickRunMenu, "shortcut-quick-run-menu" },
-		};
-
-		/// <summary>
 		/// The built-in shortcut of the action: the one the file sets, or the default when it sets none. Null when the
 		/// file's value can't be read as a shortcut.
 		/// </summary>
 		public BuiltInShortcut GetBuiltInShortcut(BuiltInShortcutAction action)
 		{
-			string value = GetValue(BuiltInShortcutKeys[action]);
+			string value = GetValue(KeyboardShortcutManager.Instance.GetBuiltInShortcutConfigurationKey(action));
 			if (value == null)
 			{
 				foreach (BuiltInShortcut shortcut in KeyboardShortcutManager.Instance.GetDefaultBuiltInShortcuts())

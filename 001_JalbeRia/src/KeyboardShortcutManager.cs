@@ -204,6 +204,13 @@ namespace JalbeRia {
                 { BuiltInShortcutAction.ShowQuickRunMenu, "shortcut-quick-run-menu" },
             };
         }
+
+        /// <summary>
+        /// The configuration key that keeps the built-in shortcut of the action.
+        /// </summary>
+        internal string GetBuiltInShortcutConfigurationKey(BuiltInShortcutAction action) {
+            return _builtinShortcutInfo![action];
+        }
         #endregion
 
     }
