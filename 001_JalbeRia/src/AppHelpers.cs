@@ -41,11 +41,11 @@ namespace JalbeRia
         }
 
         /// <summary>
-        /// Opens the address in the user's web browser.
+        /// Opens the address in the user's web browser, through Explorer as the Prompt Library's folder button does.
         /// </summary>
         public static void OpenWebsite(string url)
         {
-            Process.Start(url);
+            Process.Start("explorer.exe", url);
         }
 
         #region Licensing messages

@@ -152,7 +152,7 @@ namespace JalbeRia
                 return;
             }
 
-            Process.Start(folder);
+            Process.Start("explorer.exe", folder);
         }
 
         #endregion

@@ -206,6 +206,25 @@ public class LicensingSetupTests : IDisposable
     }
 
     [Fact]
+    public void HelpUpgradeOpensThePurchasePageThroughExplorer()
+    {
+        UiThread.Run(() =>
+        {
+            using var start = ProgramStart.AsStarterWithApiKey();
+            string shown = null;
+            UiThread.WhenShown<DialogMain>(w =>
+            {
+                shown = TestRunSettings.ExplorerRequest(() => ClickMenu(w, "mnuUpgrade"));
+                w.Close();
+            });
+
+            Program.Main();
+
+            Assert.Equal("https://shop.example/collections/software", shown);
+        });
+    }
+
+    [Fact]
     public void HelpDeactivateWithNoStoredLicenceDoesNothing()
     {
         var server = StartStandInServer();

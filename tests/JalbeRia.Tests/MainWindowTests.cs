@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows.Forms;
+using JaldeNia.Logging;
 using Xunit;
 
 namespace JalbeRia.Tests;
@@ -36,6 +38,26 @@ public class MainWindowTests
 
             Assert.Equal(new[] { "&File", "Vie&w", "&Tools", "&Help" }, menus);
             Assert.True(window.IsDisposed);
+        });
+    }
+
+    [Fact]
+    public void HelpOpenLogsFolderShowsTheLogFolderThroughExplorer()
+    {
+        UiThread.Run(() =>
+        {
+            using var start = ProgramStart.AsStarterWithApiKey();
+            string folder = LogWriter.Instance.LogFolderPath, shown = null;
+            Directory.CreateDirectory(folder);
+            UiThread.WhenShown<DialogMain>(w =>
+            {
+                shown = TestRunSettings.ExplorerRequest(() => MenuItem(w, "&Help", "Open Logs Folder").PerformClick());
+                w.Close();
+            });
+
+            Program.Main();
+
+            Assert.Equal(folder, shown);
         });
     }
 

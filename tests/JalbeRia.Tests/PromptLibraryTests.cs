@@ -275,15 +275,8 @@ public class PromptLibraryTests
             Find<Button>(library, "btnLoadPrompt").PerformClick();
             Assert.Equal("InsertPrompt: " + path, CompanionAppHelpers.Requests.Last());
 
-            string record = Path.Combine(Path.GetTempPath(), "explorer-" + Guid.NewGuid().ToString("N") + ".txt");
-            Environment.SetEnvironmentVariable("EXPLORER_STANDIN_RECORD", record);
             UiThread.WhenShown<DoNotAskMeAgainMessageBox>(box => Find<Button>(box, "btn1").PerformClick());
-            Click(library, "ctlToolbar", "tlbButtonPromptFolder");
-            for (int i = 0; i < 100 && !File.Exists(record); i++)
-            {
-                Thread.Sleep(50);
-            }
-            Assert.Equal(folder, File.ReadAllText(record).Trim());
+            Assert.Equal(folder, TestRunSettings.ExplorerRequest(() => Click(library, "ctlToolbar", "tlbButtonPromptFolder")));
         });
     }
 

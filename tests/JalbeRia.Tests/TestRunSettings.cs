@@ -46,6 +46,22 @@ namespace JalbeRia.Tests
             File.WriteAllLines(AppConfigurationManager.ConfigurationFilePath, lines.Concat(new[] { "version-check-url=" + _versionCheckUrl }));
         }
 
+        /// <summary>
+        /// Points the Explorer stand-in at a new record file, runs the action and returns what Explorer was then
+        /// asked to show (Explorer runs on its own, so this waits for it).
+        /// </summary>
+        public static string ExplorerRequest(Action action)
+        {
+            string record = Path.Combine(Path.GetTempPath(), "explorer-" + Guid.NewGuid().ToString("N") + ".txt");
+            Environment.SetEnvironmentVariable("EXPLORER_STANDIN_RECORD", record);
+            action();
+            for (int i = 0; i < 100 && !File.Exists(record); i++)
+            {
+                System.Threading.Thread.Sleep(50);
+            }
+            return File.ReadAllText(record).Trim();
+        }
+
         public static int GetFreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
