@@ -296,7 +296,10 @@ namespace JalbeRia {
 
             // Raises nothing when the wanted entry is already selected.
             if (activeProfileIndex >= 0 && cboAiSettings.SelectedIndex != activeProfileIndex) {
+                // Suppressed, so the event below is raised once.
+                _ignoreEvents = true;
                 cboAiSettings.SelectedIndex = activeProfileIndex;
+                _ignoreEvents = originalIgnoreEvents;
 
                 ProfileSelectionChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -422,7 +425,7 @@ namespace JalbeRia {
         }
 
         public Rectangle GetPromptsButtonScreenRectangle() {
-            return RectangleToScreen(btnSelectPrompt.ClientRectangle);
+            return btnSelectPrompt.RectangleToScreen(btnSelectPrompt.ClientRectangle);
         }
 
         /// <summary>

@@ -902,7 +902,7 @@ namespace JalbeRia
 
 		private void OnShortcutEditButtonClickImpl()
 		{
-			DialogPromptHotKeyEditor dlg = new DialogPromptHotKeyEditor();
+			using DialogPromptHotKeyEditor dlg = new DialogPromptHotKeyEditor();
 			dlg.HotKey = this._currentPromptHotKey;
 			dlg.DisplayFontSize = AppHelpers.GetRegistryFontSize();
 

@@ -1364,7 +1364,9 @@ namespace JalbeRia
                 // Append the linked prompt's file path to the list.
                 PredefinedPrompt promptObj = ctlTree.GetLinkedPromptFromFavoritePromptRow(curFavoriteRow);
 
-                favoritePromptPaths.Add(promptObj.FullPath);
+                // A favorite whose linked prompt cannot be resolved is skipped.
+                if (promptObj != null)
+                    favoritePromptPaths.Add(promptObj.FullPath);
             }
 
             return favoritePromptPaths;

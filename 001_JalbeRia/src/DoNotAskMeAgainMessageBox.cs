@@ -346,10 +346,11 @@ namespace JalbeRia
 				if ((this.Options & DoNotAskMeAgainOptions.DoNotAcceptSilentYes) != DoNotAskMeAgainOptions.DoNotAcceptSilentYes)
 				{
 					// On a modal form, setting DialogResult closes it, so a stored silent answer
-					// dismisses the dialog as soon as it loads. Show already returns earlier for
-					// these values, so this path is only reached when the form is shown some other
-					// way.
-					base.DialogResult = DialogResult.Yes;
+					// dismisses the dialog as soon as it loads, with OK for the OK button sets as
+					// Show returns. Show already returns earlier for these values, so this path is
+					// only reached when the form is shown some other way.
+					base.DialogResult = this.ButtonSet == DoNotAskMeAgainButtonSet.Ok ||
+						this.ButtonSet == DoNotAskMeAgainButtonSet.OkCancel ? DialogResult.OK : DialogResult.Yes;
 					return;
 				}
 

@@ -18,6 +18,8 @@ namespace JalbeRia
             {
                 components.Dispose();
             }
+            if (disposing)
+                LicenseManager.Instance.EditionChanged -= OnLicenseEditionChanged;
             base.Dispose(disposing);
         }
 

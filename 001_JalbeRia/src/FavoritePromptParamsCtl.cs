@@ -87,11 +87,13 @@ public partial class FavoritePromptParamsCtl : UserControl
 
     /// <summary>
     /// The license manager outlives this control; unhooking stops it calling into a destroyed
-    /// control.
+    /// control. A handle that is only recreated keeps the hook; Dispose unhooks a control that
+    /// never had one.
     /// </summary>
     protected override void DestroyHandle()
     {
-        LicenseManager.Instance.EditionChanged -= OnLicenseEditionChanged;
+        if (!RecreatingHandle)
+            LicenseManager.Instance.EditionChanged -= OnLicenseEditionChanged;
 
         base.DestroyHandle();
     }

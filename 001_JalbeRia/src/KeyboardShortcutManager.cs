@@ -81,21 +81,22 @@ namespace JalbeRia {
 
         public IReadOnlyList<BuiltInShortcut> GetBuiltinShortcuts() {
             // The result is cached until ResetBuiltinShortcuts. There is no locking, so concurrent
-            // first calls may each read the file.
+            // first calls may each read the file; the list is cached only once it is filled.
             if(_builtInShortcuts == null) {
 
                 var manager = new AppConfigurationManager();
                 AppConfiguration configurationData = manager.ReadFromConfigurationFile(out bool _);
-                _builtInShortcuts = new List<BuiltInShortcut>();
+                var shortcuts = new List<BuiltInShortcut>();
 
                 // Only actions listed in the info table are looked up. An action the configuration
                 // returns null for is left out instead of falling back to its default.
                 foreach(var builtin in _builtinShortcutInfo!) {
                     var builtinShortcut = configurationData.GetBuiltInShortcut(builtin.Key);
                     if(builtinShortcut != null) {
-                        _builtInShortcuts.Add(builtinShortcut);
+                        shortcuts.Add(builtinShortcut);
                     }
                 }
+                _builtInShortcuts = shortcuts;
 
             }
             return _builtInShortcuts;

@@ -202,7 +202,7 @@ namespace JalbeRia {
 
                 RegistryKey? key = null;
                 try {
-                    key = view.OpenSubKey("Software\\CotranslatorAI\\General");
+                    key = view.OpenSubKey("Software\\CotranslatorAI\\General", true);
                     if(key is not null)
                         RegistryHelpers.DeleteValue(key, AppHelpers.NextVersionCheckDateValueName);
                     return;

@@ -68,12 +68,11 @@ namespace JalbeRia
 
             // Now try to parse the validated string
             DateTime result;
-            // The regex accepts any number of fraction digits, but only these two layouts parse,
-            // so a value with one, two or four or more fraction digits passes the regex and still
-            // throws below.
+            // The regex accepts any number of fraction digits; up to seven parse, so a value with
+            // more passes the regex and still throws below.
             if (DateTime.TryParseExact(
                     dateString,
-                    new string[] { "yyyy-MM-dd'T'HH:mm:ss'Z'", "yyyy-MM-dd'T'HH:mm:ss.fff'Z'" },  
+                    new string[] { "yyyy-MM-dd'T'HH:mm:ss'Z'", "yyyy-MM-dd'T'HH:mm:ss.FFFFFFF'Z'" },  
                     CultureInfo.InvariantCulture,
                     DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal,
                     out result))

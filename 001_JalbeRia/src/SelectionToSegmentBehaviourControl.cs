@@ -149,11 +149,12 @@ namespace JalbeRia
 
 						if(string.Equals(currentSeparatorListItem.Separator.Separator, value.Separator, StringComparison.Ordinal))
 						{
+							bool wasChecked = this.chkCheckbox.Checked;
 							this.chkCheckbox.Checked = true;
 							this.EnableDisableControls();
 
-							// Already selected: returns without raising ValueChanged.
-							if(index == this.cboSeparator.SelectedIndex)
+							// Already selected and checked: returns without raising ValueChanged.
+							if(index == this.cboSeparator.SelectedIndex && wasChecked)
 								return;
 
 							this.cboSeparator.SelectedItem = currentSeparatorListItem;

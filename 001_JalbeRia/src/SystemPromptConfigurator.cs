@@ -147,7 +147,7 @@ namespace JalbeRia {
         private bool _ignoreEvents;
         private string? _customPromptPath;
         private bool _isCustomPromptPathValid;
-        private bool _isCustomOptionVisible;
+        private bool _isCustomOptionVisible = true;
         private ToolTipController? _toolTip;
 
         private IContainer? components = null;

@@ -132,9 +132,10 @@ namespace JalbeRia
                     // + 3) = 31, along with the current image to keep or replace.
                     var eventArgs = new RequestImageEventArgs(totalHeight - picImage.Margin.Vertical, Image);
                     handlers(this, eventArgs);
-                    imageShown = picImage.Image != null;
                     picImage.Image = eventArgs.Image;
-                    picImage.Size = eventArgs.Image.Size;
+                    imageShown = picImage.Image != null;
+                    if (imageShown)
+                        picImage.Size = eventArgs.Image.Size;
 
                     _lastHeightForRequestHeightEvent = totalHeight;
                 }

@@ -70,6 +70,13 @@ public class UpdateCheckTests
     private static readonly string CurrentVersion = AppHelpers.GetVersionString();
 
     /// <summary>
+    /// A start of the program in a test run before these leaves its update check running, and that check reads the
+    /// address from the configuration file a second after the main window showed. Waiting that out keeps it from
+    /// asking the servers that these tests start, and from showing a second update dialog.
+    /// </summary>
+    static UpdateCheckTests() => Thread.Sleep(2000);
+
+    /// <summary>
     /// The values of the next-check date under the program's registry key (Software\<program>\General).
     /// </summary>
     private static IEnumerable<(RegistryKey Key, object Value)> StoredNextCheckDates()
@@ -199,7 +206,7 @@ public class UpdateCheckTests
     [Fact]
     public void CheckerCollectsTheNotesOfTheVersionsNewerThanTheOneAskedAbout()
     {
-        using var server = new UpdateServer("version 2.0.1 2030-03-01\nA\nB\nversion 2.0 2030-01-01\nC\nversion 1.9 2029-01-01\nD\n");
+        using var server = new UpdateServer("version 2.0.1 2030-03-01\nA\nB\nversion 2.0.0.5 2030-02-01\nversion 2.0 2030-01-01\nC\nversion 1.9 2029-01-01\nD\n");
         var checker = new VersionChecker { ProductId = "test", ProductVersion = "1.9", VersionCheckUrl = server.Url };
 
         VersionCheckResult result = checker.GetVersionInformation();
@@ -211,7 +218,7 @@ public class UpdateCheckTests
     }
 
     [Fact]
-    public void PostponingByAWeekStoresTheEndOfTheUtcDayAWeekOnAndNeverStoresNothing()
+    public void PostponingByAWeekStoresTheEndOfTheUtcDayAWeekOnWhichACheckSkippingTheScheduleClearsAndNeverStoresNothing()
     {
         var result = new VersionCheckResult("test", "99.0");
         foreach (bool postpone in new[] { true, false })
@@ -233,6 +240,11 @@ public class UpdateCheckTests
                 DateTime weekOn = DateTime.UtcNow.AddDays(7);
                 Assert.Equal(new[] { weekOn.ToString("yyyy-MM-dd") + " 23:59:59Z" }, stored);
                 Assert.False(LatestUpdatesNotifier.IsAutomaticCheckAllowed());
+
+                // A check that skips the schedule clears it.
+                LatestUpdatesNotifier.Instance.CheckForUpdates().Wait();
+                LatestUpdatesNotifier.Instance.CheckForUpdates(doNotCheckRegistry: true).Wait();
+                Assert.Empty(StoredNextCheckDates());
             }
             else
             {
@@ -250,6 +262,8 @@ public class UpdateCheckTests
         Assert.True(VersionComparer.CompareVersions("1.10", "1.9") > 0);
         Assert.True(VersionComparer.CompareVersions("1.2.3.beta", "1.2.4") < 0);
         Assert.Equal(0, VersionComparer.CompareVersions("1.2.3.4.5", "1.2.3.4"));
+        Assert.True(VersionComparer.CompareVersions("10", "2") > 0);
+        Assert.Equal(0, VersionComparer.CompareVersions("3", "3"));
         Assert.True(VersionComparer.CompareVersions("beta", "0.1") < 0);
         Assert.True(VersionComparer.CompareVersions("0.1", "beta") > 0);
         Assert.True(VersionComparer.CompareVersions("", "1.0") < 0);

@@ -143,6 +143,10 @@ namespace JaldeNia.Version
 										updateVersion = reader.GetAttribute("version");
                                         updateDate = reader.GetAttribute("date");
                                     }
+
+                                    // A self-closing element has no end element, so it is popped here.
+                                    if (reader.IsEmptyElement)
+                                        bc.GoBack();
 									
 									break;
                                 }

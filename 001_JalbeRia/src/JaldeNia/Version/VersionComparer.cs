@@ -49,6 +49,12 @@ namespace JaldeNia.Version
                 //At most, 4 digits are allowed in version numbers
                 dotCount2 = 3;
             }
+            // System.Version needs a minor part, so a single number such as "2" reads as "2.0".
+            if (dotCount1 == 0 && dotCount2 == 0)
+            {
+                version1 += ".0";
+                version2 += ".0";
+            }
             // Padding makes "1.2" compare equal to "1.2.0". Otherwise System.Version treats the
             // missing parts as -1, so "1.2" would sort below "1.2.0".
             if (dotCount1 < dotCount2)
