@@ -539,7 +539,7 @@ namespace EvteRio.Windows.iGridLib {
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
 			base.OnMouseWheel(e);
-			SetTopRow(_vScrollBar.Value - e.Delta / 120 * 3);
+			SetTopRow(_vScrollBar.Value - e.Delta / SystemInformation.MouseWheelScrollDelta * 3);
 		}
 
 		protected override bool IsInputKey(Keys keyData)
