@@ -749,15 +749,15 @@ namespace JalbeRia
                 {
                     // The link stores only the key of its prompt row, so the real row is found by
                     // key and the rename is applied to it.
-                    iGRow promptFolderRow = GetTreeRowByKey(favoriteRowLinkObj.LinkedPromptRowKey);
+                    iGRow linkedPromptRow = GetTreeRowByKey(favoriteRowLinkObj.LinkedPromptRowKey);
 
-                    if (promptFolderRow != null)
+                    if (linkedPromptRow != null)
                     {
-                        promptObj = promptFolderRow.Cells[0].AuxValue as PredefinedPrompt;
+                        promptObj = linkedPromptRow.Cells[0].AuxValue as PredefinedPrompt;
 
                         if (promptObj != null)
                         {
-                            if (RenamePrompt(promptObj, promptFolderRow))
+                            if (RenamePrompt(promptObj, linkedPromptRow))
                             {
                                 SaveFavoritesAndUpdateFavoritePromptsListManager();
                                 UpdatePromptButtonListInMainWindow(); // in case we renamed the linked prompt
