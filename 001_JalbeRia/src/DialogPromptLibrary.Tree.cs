@@ -678,7 +678,7 @@ namespace JalbeRia
 		/// Brings the favorites folder in line with the tree: drops favorites whose prompt row is
 		/// gone and gives the others their prompt's current name.
 		/// </summary>
-		private void UpdateMyPromptsSpecialFolder()
+		private void UpdateFavoritesFolder()
 		{
 			iGRow favoritesRow = ctlTree.GetFavoritesFolderRow();
 			if (favoritesRow == null)

@@ -188,7 +188,7 @@ namespace JalbeRia
 
             // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
             // that it needs.
-            UpdateMyPromptsSpecialFolder();
+            UpdateFavoritesFolder();
 
             // If the moved prompt has a corresponding favorite entry,
             // save (after first updating) the Favorite Prompts param
@@ -415,10 +415,10 @@ namespace JalbeRia
                 // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
                 // that it needs. After deleting a prompt folder, we need to determine if
                 // we should remove any favorite rows from the tree.
-                UpdateMyPromptsSpecialFolder();
+                UpdateFavoritesFolder();
 
                 // Favorites will need to be saved if the non-folder favorite prompt
-                // count has changed as a result of  UpdateMyPromptsSpecialFolder().
+                // count has changed as a result of  UpdateFavoritesFolder().
                 if (ctlTree.GetFavoritesFolderRow().GetDescendentNodeCount() < favoritesCountBeforeDeletion)
                 {
                     _favoritesUpdated = true;
@@ -518,7 +518,7 @@ namespace JalbeRia
                 // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
                 // that it needs. When a favorite is deleted, we need to determine if any
                 // favorite prompt rows need to be added to the favorite folder.
-                UpdateMyPromptsSpecialFolder();
+                UpdateFavoritesFolder();
 
                 // Removing a favorite link always changes the saved favorites list, so this is set
                 // without any condition.
@@ -648,7 +648,7 @@ namespace JalbeRia
 
                 // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
                 // that it needs.
-                UpdateMyPromptsSpecialFolder();
+                UpdateFavoritesFolder();
 
                 // If a favorite was deleted, the updated Favorite Prompts
                 // must be saved again.
@@ -965,7 +965,7 @@ namespace JalbeRia
 
             // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
             // that it needs.
-            UpdateMyPromptsSpecialFolder();
+            UpdateFavoritesFolder();
 
             // Re-select the node that was originally selected before the "My Prompts"
             // folder might have been updated.
@@ -1200,7 +1200,7 @@ namespace JalbeRia
 
             // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
             // that it needs.
-            UpdateMyPromptsSpecialFolder();
+            UpdateFavoritesFolder();
 
             // If the updated prompt has a corresponding favorite entry,
             // save (after first updating) the Favorite Prompts param
