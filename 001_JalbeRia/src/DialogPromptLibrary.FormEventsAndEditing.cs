@@ -246,8 +246,8 @@ namespace JalbeRia
 
 			// Save changes to prompt.
 			PredefinedPrompt modifiedPrompt = CreatePromptObjectFromUi();
-			PredefinedPromptReaderWriter pw = new PredefinedPromptReaderWriter();
-			bool success = pw.WriteToFile(modifiedPrompt, selectedPrompt.FullPath);
+			PredefinedPromptReaderWriter promptWriter = new PredefinedPromptReaderWriter();
+			bool success = promptWriter.WriteToFile(modifiedPrompt, selectedPrompt.FullPath);
 			// The in-memory prompt is updated only after the file write succeeds. On failure it
 			// keeps its old values and the dirty flag stays set.
 			if (success)
@@ -371,8 +371,8 @@ namespace JalbeRia
 				return;
 			}
 
-			iGRow promptRow = ctlTree.SelectedRows[0];
-			var auxValue = promptRow.Cells[0].AuxValue;
+			iGRow selectedRow = ctlTree.SelectedRows[0];
+			var auxValue = selectedRow.Cells[0].AuxValue;
 			PromptFolder selectedFolder = auxValue as PromptFolder;
 			// Folder rows have nothing to undo.
 			if (selectedFolder != null)
@@ -398,7 +398,7 @@ namespace JalbeRia
 					{
 						_ignoreSetFavoritePropertiesDirty = true;
 
-						if (IsFavoritePromptRow(promptRow))
+						if (IsFavoritePromptRow(selectedRow))
 						{
 							PromptAuxInformation oldAuxInformation = _promptAuxInformationTracker.GetAuxInformation(selectedPrompt);
 							// A prompt with no recorded aux information shows both favourite

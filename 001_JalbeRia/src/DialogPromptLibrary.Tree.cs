@@ -139,9 +139,9 @@ namespace JalbeRia
 			// The action set in the options is what a prompt's "as per options" entry stands for.
 			// A stored None falls back to the factory default, as None is that entry itself.
 			var options = AppHelpers.GetConfigurationSettings();
-			if (options.TryGetValue("prompt-shortcut-action", out var str) || options.TryGetValue("shortcut-action", out str))
+			if (options.TryGetValue("prompt-shortcut-action", out var actionName) || options.TryGetValue("shortcut-action", out actionName))
 			{
-				var action = AppHelpers.PredefinedPromptShortcutActionFromString(str);
+				var action = AppHelpers.PredefinedPromptShortcutActionFromString(actionName);
 				_shortcutActionInOptions = action == PredefinedPromptShortcutAction.None ? AppHelpers.FactoryDefaultPromptShortcutAction : action;
 			}
 			else
