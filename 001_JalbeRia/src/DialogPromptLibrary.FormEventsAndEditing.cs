@@ -972,7 +972,7 @@ namespace JalbeRia
 				{
 					// This is a reference comparison, so only rows holding this very prompt object
 					// are skipped.
-					if ((object)prompt == currentPrompt)
+					if (prompt == currentPrompt)
 					{
 						continue;
 					}
