@@ -705,7 +705,7 @@ namespace JalbeRia
 			Controls.Add(ctlStatusBar);
 			Controls.Add(ctlToolbar);
 			Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-			MinimumSize = new System.Drawing.Size(MinWidth, 400);
+			MinimumSize = new System.Drawing.Size(MinWidth, MinHeight);
 			Name = "DialogPromptLibrary";
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			Text = "CotranslatorAI Prompt Library";
