@@ -213,7 +213,7 @@ namespace JalbeRia
 
             List<string> folderStructure =
                 JaldeNia.IO.FileFolderHelpers.GetDirectoryStructure(BaseLocation, MaxFolderDepth, CancellationToken.None);
-            PromptFolder pltFolder = GetFolderTree(folderStructure);
+            PromptFolder rootFolder = GetFolderTree(folderStructure);
 
             string promptFolderPathWithFinalSlash = AppHelpers.GetPromptsFolderPathForRelPathCalculation();
 
@@ -230,7 +230,7 @@ namespace JalbeRia
 
                 // Only the children of the root are added, so the prompts folder itself is never
                 // offered as a destination.
-                foreach (PromptFolder folder in pltFolder.FolderList)
+                foreach (PromptFolder folder in rootFolder.FolderList)
                 {
                     AddFolderItemToGrid(null, folder, promptFolderPathWithFinalSlash);
                 }
@@ -314,13 +314,13 @@ namespace JalbeRia
                 throw new InvalidOperationException("Folder path is empty.");
             }
 
-            string strFolder = JaldeNia.IO.FileFolderHelpers.GetFolderName(folder.Path);
+            string folderName = JaldeNia.IO.FileFolderHelpers.GetFolderName(folder.Path);
             string relativeFolderPath = GetRelativeFolderPath(folder.Path, promptFolderPathWithFinalSlash);
 
             // A null parent row adds the new row at the top level.
             iGRow parentRow = string.IsNullOrEmpty(parentRowKey) ? null : GetTreeRowByKey(parentRowKey);
 
-            iGRow newRow = ctlTree.AddFolderRow(folder, strFolder, parentRow, false);
+            iGRow newRow = ctlTree.AddFolderRow(folder, folderName, parentRow, false);
             return newRow;
         }
 
