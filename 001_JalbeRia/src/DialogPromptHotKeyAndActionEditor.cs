@@ -43,11 +43,11 @@ namespace JalbeRia
             // only when it is absent.
             if (options.TryGetValue("prompt-shortcut-action", out var str) || options.TryGetValue("shortcut-action", out str))
             {
-                var temp = AppHelpers.PredefinedPromptShortcutActionFromString(str);
+                var storedAction = AppHelpers.PredefinedPromptShortcutActionFromString(str);
                 // A stored None falls back to the factory default, because None in the
                 // action list stands for the "as per options" entry and cannot be the options
                 // value itself.
-                _shortcutActionInOptions = temp == PredefinedPromptShortcutAction.None ? AppHelpers.FactoryDefaultPromptShortcutAction : temp;
+                _shortcutActionInOptions = storedAction == PredefinedPromptShortcutAction.None ? AppHelpers.FactoryDefaultPromptShortcutAction : storedAction;
             }
             else
             {
@@ -68,9 +68,9 @@ namespace JalbeRia
         {
             cboKeyCodes.Items.Clear();
             cboKeyCodes.Items.Add(Properties.Resources.PromptSelector_SelectMainKey);
-            foreach (var x in PromptHotKey.GetSupportedReadableKeyCodes())
+            foreach (var key in PromptHotKey.GetSupportedReadableKeyCodes())
             {
-                cboKeyCodes.Items.Add(new KeyCodeListItem(x.Item1, x.Item2));
+                cboKeyCodes.Items.Add(new KeyCodeListItem(key.Item1, key.Item2));
             }
 
             cboKeyCodes.SelectedIndex = 0;
@@ -213,10 +213,10 @@ namespace JalbeRia
 
         private void EnableDisableControls()
         {
-            var cautomizeShortcut = optCustomShortcut.Checked;
+            var customShortcut = optCustomShortcut.Checked;
             // The action only applies to a custom shortcut, so its label and list are disabled
             // along with the key controls.
-            pnlModifiers.Enabled = cboKeyCodes.Enabled = lblAction.Enabled = cboAction.Enabled = cautomizeShortcut;
+            pnlModifiers.Enabled = cboKeyCodes.Enabled = lblAction.Enabled = cboAction.Enabled = customShortcut;
         }
 
         private void OnLayout(object? sender, LayoutEventArgs e)
