@@ -161,20 +161,20 @@ namespace JalbeRia
 
                 if (this.cboKeyCodes.Items.Count > 0)
                 {
-                    var k = hk.KeyCode;
-                    var i = 0;
+                    var keyCode = hk.KeyCode;
+                    var matchingItemIndex = 0;
                     // Starts at 1 because index 0 holds the placeholder string, not a
-                    // KeyCodeListItem. If no entry matches, i stays 0 and the placeholder is
+                    // KeyCodeListItem. If no entry matches, matchingItemIndex stays 0 and the placeholder is
                     // selected, so the getter then returns null.
-                    for (int k2 = 1; k2< this.cboKeyCodes.Items.Count; k2++)
+                    for (int i = 1; i< this.cboKeyCodes.Items.Count; i++)
                     {
-                        if (this.cboKeyCodes.Items[k2] is KeyCodeListItem kl && kl.KeyCode == k)
+                        if (this.cboKeyCodes.Items[i] is KeyCodeListItem kl && kl.KeyCode == keyCode)
                         {
-                            i = k2;
+                            matchingItemIndex = i;
                             break;
                         }
                     }
-                    cboKeyCodes.SelectedIndex = i;
+                    cboKeyCodes.SelectedIndex = matchingItemIndex;
                 }
             }
         }
@@ -256,7 +256,7 @@ namespace JalbeRia
         {
             // MinSize is ignored while laying out; to be honored on the next WinformsSize call.
             // So, push MinSize temporarily for native measuring...
-            var fm = this.MinimumSize;
+            var originalMinimumSize = this.MinimumSize;
             // Cleared so the ClientSize assignment below can shrink the form below the previous
             // minimum height.
             this.MinimumSize = Size.Empty;
@@ -290,7 +290,7 @@ namespace JalbeRia
             // Keeps the original minimum width. The minimum height is the fitted client height
             // plus the border and title bar height (Height - ClientSize.Height), so the user
             // cannot resize the form to clip the buttons.
-            this.MinimumSize = new Size(fm.Width, this.pnlButtons.Bottom + 6 + (this.Height - this.ClientSize.Height));
+            this.MinimumSize = new Size(originalMinimumSize.Width, this.pnlButtons.Bottom + 6 + (this.Height - this.ClientSize.Height));
         }
 
         #region Windows Form Designer generated code
