@@ -142,7 +142,7 @@ namespace JalbeRia
 			}
 			for (Keys key = Keys.D0; key <= Keys.D9; key++)
 			{
-				list.Add((key, ((int)(key - Keys.D0)).ToString()));
+				list.Add((key, (key - Keys.D0).ToString()));
 			}
 			for (Keys key = Keys.F1; key <= Keys.F12; key++)
 			{
