@@ -52,8 +52,8 @@ namespace JalbeRia {
         /// </summary>
         public IReadOnlyList<BuiltInShortcut> GetDefaultBuiltInShortcuts() {
             var list = new List<BuiltInShortcut>();
-            foreach(var (key, value) in _defaultBuiltinShortcuts!) {
-                list.Add(new BuiltInShortcut { HotKey = value, Action = key });
+            foreach(var (action, hotKey) in _defaultBuiltinShortcuts!) {
+                list.Add(new BuiltInShortcut { HotKey = hotKey, Action = action });
             }
             return list;
         }
