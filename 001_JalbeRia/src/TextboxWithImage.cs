@@ -22,7 +22,7 @@ namespace JalbeRia
         /// No real height equals this sentinel, so the first layout with a subscriber raises
         /// RequestImage.
         /// </summary>
-        private int _lastHeightForRequestHeightEvent = int.MinValue;
+        private int _lastHeightForRequestImageEvent = int.MinValue;
 
         public TextboxWithImage()
         {
@@ -123,7 +123,7 @@ namespace JalbeRia
 
             // RequestImage fires only when the line height changes. The height is recorded only
             // after a handler ran, so layouts before anyone subscribes keep asking.
-            if (_lastHeightForRequestHeightEvent != totalHeight)
+            if (_lastHeightForRequestImageEvent != totalHeight)
             {
                 EventHandler<RequestImageEventArgs> handlers = RequestImage;
                 if (handlers != null)
@@ -137,7 +137,7 @@ namespace JalbeRia
                     if (imageShown)
                         picImage.Size = eventArgs.Image.Size;
 
-                    _lastHeightForRequestHeightEvent = totalHeight;
+                    _lastHeightForRequestImageEvent = totalHeight;
                 }
             }
 
