@@ -178,18 +178,18 @@ namespace JalbeRia
                 // The token only stops a Task.Run delegate that has not started yet. Work already
                 // running is not interrupted.
                 this._cancellationTokenSource = new CancellationTokenSource();
-                var cts = this._cancellationTokenSource.Token;
+                var cancellationToken = this._cancellationTokenSource.Token;
 
                 // Runs off the UI thread. The await resumes on the UI thread, so the message boxes
                 // and property updates below run there.
-                deviceId = await Task.Run(() => LicensingHelpers.GetDeviceId(), cts);
+                deviceId = await Task.Run(() => LicensingHelpers.GetDeviceId(), cancellationToken);
 
                 try
                 {
                     var activationInfo = await Task.Run(
                         () => LicensingHelpers.GetServerActivationInfo(
                             licenseCode, deviceId, ActivationReason.Normal),
-                        cts
+                        cancellationToken
                     );
 
                     // A null result shows no message and reaches the final return false.
