@@ -122,12 +122,12 @@ namespace JalbeRia
             }
 
             // Place the action button below the last visible text box
-            var lastTopControlTyped = Mode == TroubleshooterLicActivatorMode.LicenseActivation
+            var lastVisibleTextBox = Mode == TroubleshooterLicActivatorMode.LicenseActivation
                                           ? txtValidUntil
                                           : txtLicActivationCode;
 
             btnActivate.Location = new Point(btnActivate.Margin.Left,
-                                             lastTopControlTyped.Bottom + lastTopControlTyped.Margin.Bottom +
+                                             lastVisibleTextBox.Bottom + lastVisibleTextBox.Margin.Bottom +
                                              btnActivate.Margin.Top);
             btnActivate.Width = ClientSize.Width - btnActivate.Left - btnActivate.Margin.Right;
 
