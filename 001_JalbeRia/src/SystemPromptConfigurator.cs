@@ -219,9 +219,9 @@ namespace JalbeRia {
             { 
                 if (this.optCustom.Checked)
                 {
-                    bool en = !this._isCustomPromptPathValid;
+                    bool showNotice = !this._isCustomPromptPathValid;
 
-                    this.picNotice.Visible = en;
+                    this.picNotice.Visible = showNotice;
                     
                     // The button is capped at a third of the inner width, e.g. (751 - 8) / 3 =
                     // 247.
@@ -236,9 +236,9 @@ namespace JalbeRia {
                     this.btnCustom.Location = new Point(ClientSize.Width - 4 - this.btnCustom.Width, this.optCustom.Top);
                     // When the notice icon is shown, the text box gives up the icon's width plus
                     // margins so the icon fits before the button.
-                    this.txtCustom.Width = this.btnCustom.Left - this.txtCustom.Left - this.btnCustom.Margin.Left - this.txtCustom.Margin.Right - (en ? (this.picNotice.Width + this.picNotice.Margin.Horizontal) : 0);
+                    this.txtCustom.Width = this.btnCustom.Left - this.txtCustom.Left - this.btnCustom.Margin.Left - this.txtCustom.Margin.Right - (showNotice ? (this.picNotice.Width + this.picNotice.Margin.Horizontal) : 0);
 
-                    if (en)
+                    if (showNotice)
                         this.picNotice.Location = new Point(this.txtCustom.Right + this.txtCustom.Margin.Right + this.picNotice.Margin.Left, this.txtCustom.Top + (this.txtCustom.Height - this.picNotice.Height) / 2);
 
                     // The row's height is set by its tallest control, since the option text may
