@@ -144,7 +144,7 @@ namespace JalbeRia
 			{
 				if (value != null)
 				{
-					string exToString;
+					string displayedMessage;
 					if (ExceptionMessageModifier != null)
 					{
 						string exMessage = ExceptionMessageModifier(value);
@@ -152,24 +152,24 @@ namespace JalbeRia
 						if (string.IsNullOrEmpty(exMessage))
 						{
 							// If the exception was not handled, truncate the displayed message if needed
-							exToString = (value.Message.Length > 500) ? value.Message.Substring(0, 500) + "..." : value.Message;
+							displayedMessage = (value.Message.Length > 500) ? value.Message.Substring(0, 500) + "..." : value.Message;
 							lblExceptionTitle.Text = Resources._ExceptionDialog_Message_Unhandled;
 						}
 						else
 						{
 							// The exception was handled by the custom modifier, and should thus not be truncated
-							exToString = exMessage;
+							displayedMessage = exMessage;
 							lblExceptionTitle.Text = Resources._ExceptionDialog_Message_Normal;
 						}
 					}
 					else
 					{
 						// If there's no modifier, truncate the displayed message if needed
-						exToString = (value.Message.Length > 500) ? value.Message.Substring(0, 500) + "..." : value.Message;
+						displayedMessage = (value.Message.Length > 500) ? value.Message.Substring(0, 500) + "..." : value.Message;
 						lblExceptionTitle.Text = Resources._ExceptionDialog_Message_Unhandled;
 					}
 
-					lblExceptionMessage.Text = String.Format(Resources._ExceptionDialog_ErrorDescriptionTemplate, exToString);
+					lblExceptionMessage.Text = String.Format(Resources._ExceptionDialog_ErrorDescriptionTemplate, displayedMessage);
 					txtExceptionMessage.Text = value.ToString();
 
 					LayoutControls();
