@@ -22,7 +22,7 @@ namespace JalbeRia {
 
         [SecurityCritical] // auto-generated
         public static object GetActiveObject(string progID) {
-            object obj = null;
+            object activeObject = null;
             Guid clsid;
 
             // Call CLSIDFromProgIDEx first then fall back on CLSIDFromProgID if
@@ -35,8 +35,8 @@ namespace JalbeRia {
                 CLSIDFromProgID(progID, out clsid);
             }
 
-            GetActiveObject(ref clsid, IntPtr.Zero, out obj);
-            return obj;
+            GetActiveObject(ref clsid, IntPtr.Zero, out activeObject);
+            return activeObject;
         }
     }
 }
