@@ -118,9 +118,9 @@ internal static partial class WordHelpers
             if (periodIndex != -1)
                 version = version.Substring(0, periodIndex);
 
-            int v = 0;
-            if (int.TryParse(version, out v))
-                return v;
+            int majorVersion = 0;
+            if (int.TryParse(version, out majorVersion))
+                return majorVersion;
         }
 
         return 0;
