@@ -87,14 +87,14 @@ namespace JalbeRia {
                 return false;
 
             //Don't display the notification if the phone home next date is still in the period.
-            string str = RegistryHelpers.GetStringValue(
+            string storedDate = RegistryHelpers.GetStringValue(
                 RegistryHive.CurrentUser, "Software\\CotranslatorAI\\General", AppHelpers.NextVersionCheckDateValueName, "");
-            if(!string.IsNullOrEmpty(str)) {
+            if(!string.IsNullOrEmpty(storedDate)) {
                 // An unparsable value becomes yesterday 23:59:59 UTC, which is already past, so
                 // the check proceeds.
-                DateTime currDate = ParseRegistryDate(str);
+                DateTime nextCheckDate = ParseRegistryDate(storedDate);
 
-                if(DateTime.Compare(DateTime.UtcNow, currDate) <= 0)
+                if(DateTime.Compare(DateTime.UtcNow, nextCheckDate) <= 0)
                     return false;
             }
             return true;
@@ -139,11 +139,11 @@ namespace JalbeRia {
                     DateTime nextDate = GetNextCheckDate(interval);
                     // The "u" pattern must match the format ParseRegistryDate expects, or the
                     // stored value reads back as yesterday.
-                    string str = nextDate.ToString("u", System.Globalization.CultureInfo.InvariantCulture);
+                    string nextDateString = nextDate.ToString("u", System.Globalization.CultureInfo.InvariantCulture);
                     RegistryHelpers.SaveStringValue(
                         RegistryHive.CurrentUser, 
                         "Software\\CotranslatorAI\\General",
-                        AppHelpers.NextVersionCheckDateValueName, str);
+                        AppHelpers.NextVersionCheckDateValueName, nextDateString);
                 }
             }
 
@@ -170,12 +170,12 @@ namespace JalbeRia {
         private static DateTime ParseRegistryDate(string dateString) {
             if(DateTime.TryParseExact(dateString, "u",
                 System.Globalization.CultureInfo.InvariantCulture,
-                System.Globalization.DateTimeStyles.None, out DateTime val))
-                return val;
+                System.Globalization.DateTimeStyles.None, out DateTime date))
+                return date;
 
             //By default -- return yesterday's date (so it will appear available now).
-            DateTime def = DateTime.UtcNow.AddDays(-1);
-            return new DateTime(def.Year, def.Month, def.Day, 23, 59, 59, DateTimeKind.Utc);
+            DateTime yesterday = DateTime.UtcNow.AddDays(-1);
+            return new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 23, 59, 59, DateTimeKind.Utc);
         }
 
         /// <summary>
@@ -183,16 +183,16 @@ namespace JalbeRia {
         /// calendar month on, and Day or any other value gives tomorrow, each at 23:59:59.
         /// </summary>
         private static DateTime GetNextCheckDate(VersionCheckInterval interval) {
-            DateTime val;
+            DateTime nextDate;
 
             if(interval == VersionCheckInterval.Week)
-                val = DateTime.UtcNow.AddDays(7);
+                nextDate = DateTime.UtcNow.AddDays(7);
             else if(interval == VersionCheckInterval.Month)
-                val = DateTime.UtcNow.AddMonths(1);
+                nextDate = DateTime.UtcNow.AddMonths(1);
             else
-                val = DateTime.UtcNow.AddDays(1);
+                nextDate = DateTime.UtcNow.AddDays(1);
 
-            return new DateTime(val.Year, val.Month, val.Day, 23, 59, 59, DateTimeKind.Utc);
+            return new DateTime(nextDate.Year, nextDate.Month, nextDate.Day, 23, 59, 59, DateTimeKind.Utc);
         }
 
         private void DeleteRegistryValue() {
