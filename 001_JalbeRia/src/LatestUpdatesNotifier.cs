@@ -16,7 +16,7 @@ namespace JalbeRia {
             get {
                 if(_instance == null) {
                     _instance = new LatestUpdatesNotifier();
-                    _instance.Timeout = DEF_TIMEOUT;
+                    _instance.Delay = DEF_DELAY;
                 }
                 return _instance;
             }
@@ -30,9 +30,9 @@ namespace JalbeRia {
             }
         }
 
-        private const int DEF_TIMEOUT = 1000;
+        private const int DEF_DELAY = 1000;
 
-        public int Timeout { get; set; }
+        public int Delay { get; set; }
 
         /// <summary>
         /// With doNotCheckRegistry true the stored schedule is skipped and cleared, but the check
@@ -155,13 +155,13 @@ namespace JalbeRia {
         #region Private Static Members
 
         /// <summary>
-        /// Waits Timeout milliseconds (1000 by default) before the request. It runs on the thread
+        /// Waits Delay milliseconds (1000 by default) before the request. It runs on the thread
         /// pool, so the sleep does not block the UI.
         /// </summary>
         private VersionCheckResult GetLatestVersionAndUpdatesPaused() {
 
-            if(Timeout > 0) {
-                Thread.Sleep(Timeout);
+            if(Delay > 0) {
+                Thread.Sleep(Delay);
             }
             
             return GetLatestVersionAndUpdates();
