@@ -16,7 +16,7 @@ namespace JalbeRia {
             get {
                 if(_instance == null) {
                     _instance = new LatestUpdatesNotifier();
-                    _instance.Timeout = DEF_TIMEOUT;
+                    _instance.Delay = DEF_DELAY;
                 }
                 return _instance;
             }
@@ -30,9 +30,9 @@ namespace JalbeRia {
             }
         }
 
-        private const int DEF_TIMEOUT = 1000;
+        private const int DEF_DELAY = 1000;
 
-        public int Timeout { get; set; }
+        public int Delay { get; set; }
 
         /// <summary>
         /// With doNotCheckRegistry true the stored schedule is skipped and cleared, but the check
@@ -87,14 +87,14 @@ namespace JalbeRia {
                 return false;
 
             //Don't display the notification if the phone home next date is still in the period.
-            string str = RegistryHelpers.GetStringValue(
+            string storedDate = RegistryHelpers.GetStringValue(
                 RegistryHive.CurrentUser, "Software\\CotranslatorAI\\General", AppHelpers.NextVersionCheckDateValueName, "");
-            if(!string.IsNullOrEmpty(str)) {
+            if(!string.IsNullOrEmpty(storedDate)) {
                 // An unparsable value becomes yesterday 23:59:59 UTC, which is already past, so
                 // the check proceeds.
-                DateTime currDate = ParseRegistryDate(str);
+                DateTime nextCheckDate = ParseRegistryDate(storedDate);
 
-                if(DateTime.Compare(DateTime.UtcNow, currDate) <= 0)
+                if(DateTime.Compare(DateTime.UtcNow, nextCheckDate) <= 0)
                     return false;
             }
             return true;
@@ -139,11 +139,11 @@ namespace JalbeRia {
                     DateTime nextDate = GetNextCheckDate(interval);
                     // The "u" pattern must match the format ParseRegistryDate expects, or the
                     // stored value reads back as yesterday.
-                    string str = nextDate.ToString("u", System.Globalization.CultureInfo.InvariantCulture);
+                    string nextDateString = nextDate.ToString("u", System.Globalization.CultureInfo.InvariantCulture);
                     RegistryHelpers.SaveStringValue(
                         RegistryHive.CurrentUser, 
                         "Software\\CotranslatorAI\\General",
-                        AppHelpers.NextVersionCheckDateValueName, str);
+                        AppHelpers.NextVersionCheckDateValueName, nextDateString);
                 }
             }
 
@@ -155,13 +155,13 @@ namespace JalbeRia {
         #region Private Static Members
 
         /// <summary>
-        /// Waits Timeout milliseconds (1000 by default) before the request. It runs on the thread
+        /// Waits Delay milliseconds (1000 by default) before the request. It runs on the thread
         /// pool, so the sleep does not block the UI.
         /// </summary>
         private VersionCheckResult GetLatestVersionAndUpdatesPaused() {
 
-            if(Timeout > 0) {
-                Thread.Sleep(Timeout);
+            if(Delay > 0) {
+                Thread.Sleep(Delay);
             }
             
             return GetLatestVersionAndUpdates();
@@ -170,12 +170,12 @@ namespace JalbeRia {
         private static DateTime ParseRegistryDate(string dateString) {
             if(DateTime.TryParseExact(dateString, "u",
                 System.Globalization.CultureInfo.InvariantCulture,
-                System.Globalization.DateTimeStyles.None, out DateTime val))
-                return val;
+                System.Globalization.DateTimeStyles.None, out DateTime date))
+                return date;
 
             //By default -- return yesterday's date (so it will appear available now).
-            DateTime def = DateTime.UtcNow.AddDays(-1);
-            return new DateTime(def.Year, def.Month, def.Day, 23, 59, 59, DateTimeKind.Utc);
+            DateTime yesterday = DateTime.UtcNow.AddDays(-1);
+            return new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 23, 59, 59, DateTimeKind.Utc);
         }
 
         /// <summary>
@@ -183,16 +183,16 @@ namespace JalbeRia {
         /// calendar month on, and Day or any other value gives tomorrow, each at 23:59:59.
         /// </summary>
         private static DateTime GetNextCheckDate(VersionCheckInterval interval) {
-            DateTime val;
+            DateTime nextDate;
 
             if(interval == VersionCheckInterval.Week)
-                val = DateTime.UtcNow.AddDays(7);
+                nextDate = DateTime.UtcNow.AddDays(7);
             else if(interval == VersionCheckInterval.Month)
-                val = DateTime.UtcNow.AddMonths(1);
+                nextDate = DateTime.UtcNow.AddMonths(1);
             else
-                val = DateTime.UtcNow.AddDays(1);
+                nextDate = DateTime.UtcNow.AddDays(1);
 
-            return new DateTime(val.Year, val.Month, val.Day, 23, 59, 59, DateTimeKind.Utc);
+            return new DateTime(nextDate.Year, nextDate.Month, nextDate.Day, 23, 59, 59, DateTimeKind.Utc);
         }
 
         private void DeleteRegistryValue() {
