@@ -26,7 +26,7 @@ namespace JalbeRia
         {
             InitializeComponent();
 
-            // The custom option is hidden unless the host shows it.
+            // The Options window offers the custom system prompt.
             ctlSystemPrompt.IsCustomOptionVisible = true;
             ctlSystemPrompt.ToolTipController = ctlToolTipController;
             ctlSystemPrompt.SelectPromptButtonClick += OnSelectPromptButtonClick;

@@ -186,7 +186,7 @@ namespace JalbeRia
                 return;
             }
 
-            // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+            // Make sure the Favorites pseudo-folder has all the correct favorites
             // that it needs.
             UpdateFavoritesFolder();
 
@@ -412,7 +412,7 @@ namespace JalbeRia
 
                 ctlTree.RemoveRow(treeRow);
 
-                // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+                // Make sure the Favorites pseudo-folder has all the correct favorites
                 // that it needs. After deleting a prompt folder, we need to determine if
                 // we should remove any favorite rows from the tree.
                 UpdateFavoritesFolder();
@@ -515,7 +515,7 @@ namespace JalbeRia
 
                 ctlTree.RemoveRow(treeRow);
 
-                // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+                // Make sure the Favorites pseudo-folder has all the correct favorites
                 // that it needs. When a favorite is deleted, we need to determine if any
                 // favorite prompt rows need to be added to the favorite folder.
                 UpdateFavoritesFolder();
@@ -646,7 +646,7 @@ namespace JalbeRia
 
                 ctlTree.RemoveRow(treeRow);
 
-                // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+                // Make sure the Favorites pseudo-folder has all the correct favorites
                 // that it needs.
                 UpdateFavoritesFolder();
 
@@ -963,11 +963,11 @@ namespace JalbeRia
             // The node is renamed before the favorites rebuild so the rebuild sees the new name.
             ctlTree.RenameNode(treeRow, newFolderName);
 
-            // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+            // Make sure the Favorites pseudo-folder has all the correct favorites
             // that it needs.
             UpdateFavoritesFolder();
 
-            // Re-select the node that was originally selected before the "My Prompts"
+            // Re-select the node that was originally selected before the Favorites
             // folder might have been updated.
             treeRow = GetTreeRowByKey(selectedNodeKey);
 
@@ -1198,7 +1198,7 @@ namespace JalbeRia
             // Update the tree node name and mark it as dirty.
             ctlTree.RenameNode(treeRow, newPromptName);
 
-            // Make sure the 'My Prompts' pseudo-folder has all the correct favorites
+            // Make sure the Favorites pseudo-folder has all the correct favorites
             // that it needs.
             UpdateFavoritesFolder();
 
